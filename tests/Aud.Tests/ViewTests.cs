@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Aud;
+using Xunit;
+
+namespace Aud.Tests
+{
+	public class ViewTests : IDisposable
+	{
+		public void Dispose()
+		{
+			Helpers.CloseAll();
+		}
+
+		[Fact]
+		public void ViewShowsTheSampleAndTheFiguresFlowCanvasComputes()
+		{
+			AViewForm view = Helpers.OpenView();
+			Assert.Equal("Peeters", Helpers.Find<TextBox>(view, "NameBox").Text);
+			Assert.StartsWith("Mild hearing loss", Helpers.Find<TextBox>(view, "ProtocolTextBox").Text);
+			ListViewItem noReaction = Helpers.Find<ListView>(view, "listView1").Items[5];
+			Assert.Equal(new[] { "6", "6", "12" }, new[] { noReaction.SubItems[1].Text, noReaction.SubItems[2].Text, noReaction.SubItems[3].Text });
+			Assert.Equal("Recording time 12 min 34 sec", Helpers.Find<Label>(view, "TimeLabel").Text);
+
+			Button previous = Helpers.Find<Button>(view, "PreviousButton");
+			Assert.True(previous.Visible);
+			previous.PerformClick();
+			Assert.Equal(1, AViewForm.Previous);
+			previous.PerformClick();
+			Assert.Equal(0, AViewForm.Previous);
+		}
+
+		[Fact]
+		public void QuitSavesTheEditsAndWritesTheProtocols()
+		{
+			AViewForm view = Helpers.OpenView();
+			Helpers.Find<TextBox>(view, "NameBox").Text = "Janssens";
+			view.Activate();
+			for (int i = 0; i < 100 && Form.ActiveForm != view; i++)
+				Helpers.Pump(50);
+			Helpers.Find<Button>(view, "QuitButton").PerformClick();
+
+			Assert.True(view.IsDisposed);
+			Assert.Contains("PatientName=Janssens", File.ReadAllLines(AForm1.AudFileName));
+			string protocol = File.ReadAllText(Path.Combine(Helpers.Dir, "protocol.txt"));
+			Assert.Contains("Janssens Anna", protocol);
+			Assert.Contains("1000 Hertz  20", protocol);
+			Assert.DoesNotContain("63 Hertz", protocol);
+			Assert.Contains("<Hertz8000>55</Hertz8000>", File.ReadAllText(Path.Combine(Helpers.Dir, "Protocol.xml")));
+		}
+	}
+}
