@@ -682,6 +682,8 @@ namespace Aud
 			this.ProtocolTextBox.Name = "ProtocolTextBox";
 			this.ProtocolTextBox.Size = new System.Drawing.Size(169, 63);
 			this.ProtocolTextBox.TabIndex = 89;
+			this.ProtocolTextBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ProtocolTextBox_MouseDoubleClick);
+			this.ProtocolTextBox.TextChanged += new System.EventHandler(this.ProtocolTextBox_TextChanged);
 			//
 			//AViewForm
 			//

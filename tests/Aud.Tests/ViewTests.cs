@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Aud;
@@ -49,6 +50,16 @@ namespace Aud.Tests
 			Assert.Contains("1000 Hertz  20", protocol);
 			Assert.DoesNotContain("63 Hertz", protocol);
 			Assert.Contains("<Hertz8000>55</Hertz8000>", File.ReadAllText(Path.Combine(Helpers.Dir, "Protocol.xml")));
+		}
+
+		[Fact]
+		public void DoubleClickOnTheConclusionAppendsTheDate()
+		{
+			AViewForm view = Helpers.OpenView();
+			TextBox box = Helpers.Find<TextBox>(view, "ProtocolTextBox");
+			typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+			Assert.Contains(DateTime.Now.ToString("d"), box.Text);
 		}
 	}
 }
