@@ -655,7 +655,7 @@ namespace Aud {
             String pathPng;
             // The file goes straight into InstallationDir under the user-editable name. Save
             // overwrites an existing file of that name.
-            pathPng = AForm1.InstallationDir + "\\" + FileNameTextBox.Text;
+            pathPng = Path.Combine(AForm1.InstallationDir, FileNameTextBox.Text);
             switch (Extension) {
                 case (1):
                     VirtualBitmap.Save(pathPng, ImageFormat.Png);

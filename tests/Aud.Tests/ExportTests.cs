@@ -1,0 +1,72 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Aud;
+using Xunit;
+
+namespace Aud.Tests
+{
+	public class ExportTests : IDisposable
+	{
+		public void Dispose()
+		{
+			Helpers.CloseAll();
+		}
+
+		[Fact]
+		public void ImageExportDrawsTheCurvesWherePrintImgPutsThem()
+		{
+			AViewForm view = Helpers.OpenView();
+			AImageForm image = Helpers.Open<AImageForm>(view, "ImgButton");
+			Assert.Equal("demo.png", Helpers.Find<TextBox>(image, "FileNameTextBox").Text);
+			Helpers.Find<CheckBox>(image, "checkBoxLaunch").Checked = false;
+			Helpers.Find<Button>(image, "StartButton").PerformClick();
+
+			string png = Path.Combine(Helpers.Dir, "demo.png");
+			Assert.StartsWith("Filesize ", Helpers.Find<Label>(image, "SizeLabel").Text);
+			using (Bitmap bitmap = new Bitmap(png))
+			{
+				// RL[1] and RL[2] are 4: x 50 + i * 1900 / 28, y 675 + 4 * 50.
+				Color line = bitmap.GetPixel(151, 875);
+				Assert.True(line.R > 200 && line.G < 80 && line.B < 80, "red curve: " + line);
+				Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(117, 875).ToArgb());
+				Color circle = bitmap.GetPixel(117, 875 - 18);
+				Assert.True(circle.R < 80 && circle.G < 80 && circle.B < 80, "circle: " + circle);
+				// LL[1] is 3: the cross's arm 10 pixels from its centre at x 1000 + 67, y 825.
+				Color cross = bitmap.GetPixel(1067 + 10, 825 + 10);
+				Assert.True(cross.R < 80 && cross.G < 80 && cross.B < 80, "cross: " + cross);
+			}
+		}
+
+		[Fact]
+		public void PdfExportWritesTheAudiogramEncryptedWithThePassword()
+		{
+			AViewForm view = Helpers.OpenView();
+			APDFForm pdf = Helpers.Open<APDFForm>(view, "PdfButton");
+			Helpers.Find<TextBox>(pdf, "textBox2").Text = "secret";
+			try
+			{
+				Helpers.Find<Button>(pdf, "StartButton").PerformClick();
+			}
+			catch (Win32Exception)
+			{
+				// Mono refuses to open the written file with the associated viewer.
+			}
+
+			string file = Path.Combine(Helpers.Dir, "demo.pdf");
+			int exitCode;
+			Helpers.Run("pdftotext", file + " -", out exitCode);
+			Assert.NotEqual(0, exitCode);
+			string text = Helpers.Run("pdftotext", "-upw secret " + file + " -", out exitCode);
+			Assert.Equal(0, exitCode);
+			Assert.Contains("Peeters", text);
+			Assert.Contains("14/03/1956", text);
+			Assert.Contains("Mild hearing loss in the high tones on both ears.", text);
+			Assert.Contains("Tests / Frequency", text);
+		}
+	}
+}
