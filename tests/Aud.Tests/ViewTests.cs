@@ -1,7 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Aud;
 using Xunit;
@@ -13,6 +13,28 @@ namespace Aud.Tests
 		public void Dispose()
 		{
 			Helpers.CloseAll();
+		}
+
+		[Fact]
+		public void MainOpensTheViewOnTheGivenFileWithTheSavedSettings()
+		{
+			Helpers.LoadSample();
+			File.WriteAllText(AForm1.SettingsFile, "TAAL=1\n");
+			string name = null, print = null;
+			Timer timer = new Timer { Interval = 500 };
+			timer.Tick += (sender, e) =>
+			{
+				timer.Stop();
+				AViewForm view = Application.OpenForms.OfType<AViewForm>().Single();
+				name = Helpers.Find<TextBox>(view, "NameBox").Text;
+				print = Helpers.Find<Button>(view, "PrintButton").Text;
+				view.Close();
+			};
+			timer.Start();
+			AForm1.Main(new[] { "demo.adf" });
+			Assert.Equal("Peeters", name);
+			Assert.Equal("Afdruk", print);
+			Assert.Equal(Path.Combine(Helpers.Dir, "demo.adf"), AForm1.AudFileName);
 		}
 
 		[Fact]
