@@ -43,6 +43,24 @@ namespace Aud.Tests
 		}
 
 		[Fact]
+		public void ExportFileNamesFollowTheSchemeAndTheType()
+		{
+			AViewForm view = Helpers.OpenView();
+			APDFForm pdf = Helpers.Open<APDFForm>(view, "PdfButton");
+			ComboBox scheme = Helpers.Find<ComboBox>(pdf, "comboBox3");
+			scheme.SelectedIndex = 1;
+			Assert.Equal("Peeters_Anna.pdf", Helpers.Find<TextBox>(pdf, "textBox1").Text);
+			scheme.SelectedIndex = 2;
+			Assert.Equal("Peeters_Annademo.pdf", Helpers.Find<TextBox>(pdf, "textBox1").Text);
+			Assert.Equal(2, AForm1.PDFIndex);
+
+			AImageForm image = Helpers.Open<AImageForm>(view, "ImgButton");
+			Helpers.Find<RadioButton>(image, "RbJPG").Checked = true;
+			Assert.Equal("demo.jpg", Helpers.Find<TextBox>(image, "FileNameTextBox").Text);
+			Assert.Equal(1, AForm1.ImgType);
+		}
+
+		[Fact]
 		public void PdfExportWritesTheAudiogramEncryptedWithThePassword()
 		{
 			AViewForm view = Helpers.OpenView();

@@ -36,6 +36,8 @@ namespace Aud.Tests
 			AForm1.InstallationDir = Dir;
 			AForm1.AudFileName = adf;
 			AForm1.TAAL = 3;
+			AForm1.ImgType = 0;
+			AForm1.PDFIndex = 0;
 			AForm1.ViewDone = false;
 			ALanguage.Translate();
 			AForm1.LoadClick(adf);

@@ -40,5 +40,15 @@ namespace Aud.Tests
 			Assert.Contains("Mild hearing loss in the high tones on both ears.", text);
 			Assert.DoesNotContain("temp:", text);
 		}
+
+		[Fact]
+		public void APrinterNoLongerListedFallsToTheLast()
+		{
+			AViewForm view = Helpers.OpenView();
+			AForm1.PrinterKeuze = 99;
+			APrintForm print = Helpers.Open<APrintForm>(view, "PrintButton");
+			ListBox printers = Helpers.Find<ListBox>(print, "listBox1");
+			Assert.Equal(printers.Items.Count - 1, printers.SelectedIndex);
+		}
 	}
 }

@@ -56,6 +56,21 @@ namespace Aud.Tests
 		}
 
 		[Fact]
+		public void WithoutRecordingTimeTheViewShowsTheMeanLevelsInsteadOfTheList()
+		{
+			string adf = Helpers.LoadSample();
+			File.WriteAllLines(adf, File.ReadAllLines(adf).Select(l => l.StartsWith("TotalTime=") ? "TotalTime=0" : l));
+			AForm1.LoadClick(adf);
+			AViewForm view = new AViewForm();
+			view.Show();
+			Helpers.Pump(500);
+			Assert.False(Helpers.Find<ListView>(view, "listView1").Visible);
+			// Levels 1 to 1249 count: the right ear's eleven give (52 * 5) / 11.
+			Assert.Equal("Mean decibels at right - 23 dB", Helpers.Find<Label>(view, "ReLabel").Text);
+			Assert.Equal("Errors % 11", Helpers.Find<Label>(view, "ErrorLabel").Text);
+		}
+
+		[Fact]
 		public void QuitSavesTheEditsAndWritesTheProtocols()
 		{
 			AViewForm view = Helpers.OpenView();
