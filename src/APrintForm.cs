@@ -238,7 +238,6 @@ namespace Aud
                          g.DrawLine(penEllipse, pageX / 2 + k * pageX / 28 - AForm1.PrintEllipse / 2, y + AForm1.LL[k] * pageY / uittreding + AForm1.PrintEllipse / 2, pageX / 2 + k * pageX / 28 + AForm1.PrintEllipse / 2, y + AForm1.LL[k] * pageY / uittreding - AForm1.PrintEllipse / 2);
                         }
                     }
-                g.Dispose();
                 }
     
             void PrintGrid(Graphics g, int xPage, int yPage)
