@@ -1381,7 +1381,7 @@ namespace Aud
 			// files are written.
 			if (MessageBox.Show(AForm1.StrQuitWithoutSaving + " ?", "Conclusion", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				ActiveForm.Close();
+				Close();
 			}
 			else
 			{

@@ -90,6 +90,34 @@ namespace Aud.Tests
 		}
 
 		[Fact]
+		public void CancelAnsweredNoKeepsTheViewAndYesClosesItWithoutSaving()
+		{
+			AViewForm view = Helpers.OpenView();
+			byte[] before = File.ReadAllBytes(AForm1.AudFileName);
+			Helpers.Find<TextBox>(view, "NameBox").Text = "Janssens";
+			// Under Mono the confirmation is a form of its own; answer it as the timer is told.
+			string answer = "No";
+			Timer timer = new Timer { Interval = 300 };
+			timer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is AViewForm));
+				if (box != null)
+					box.Controls.OfType<Button>().Single(b => b.Text == answer).PerformClick();
+			};
+			timer.Start();
+			Button cancel = Helpers.Find<Button>(view, "CancelButton");
+			cancel.PerformClick();
+			Assert.False(view.IsDisposed);
+			answer = "Yes";
+			cancel.PerformClick();
+			timer.Dispose();
+
+			Assert.True(view.IsDisposed);
+			Assert.Equal(before, File.ReadAllBytes(AForm1.AudFileName));
+			Assert.False(File.Exists(Path.Combine(Helpers.Dir, AForm1.SettingsFile)));
+		}
+
+		[Fact]
 		public void DoubleClickOnTheConclusionAppendsTheDate()
 		{
 			AViewForm view = Helpers.OpenView();
