@@ -35,13 +35,15 @@ namespace Aud {
 			// Only the name part of AudFileName is kept; the folder is dropped.
 			FileInfo fi=new FileInfo(AForm1.AudFileName);
 			filenamePDF=fi.Name;
-			// Replace is case sensitive, so a name ending in ".ADF" keeps that extension.
-			filenamePDF=filenamePDF.Replace(".adf", ".pdf");
+			// Replace is case sensitive, so both spellings of the extension are swapped; a
+			// mixed-case one such as ".Adf" is left as it is.
+			filenamePDF=filenamePDF.Replace(".adf", ".pdf").Replace(".ADF", ".pdf");
 			filenamePat=(AForm1.PatientName.Trim())+"_"+(AForm1.PatientFirstName.Trim())+".pdf";
+			filenamePat=filenamePat.Replace("/", "_");
 			// There is no separator before the file name: "Name_First" + "x.pdf" gives
 			// "Name_Firstx.pdf".
 			filenameDos=(AForm1.PatientName.Trim())+"_"+(AForm1.PatientFirstName.Trim())+filenamePDF;
-			// Only "/" is replaced, and only in this variant.
+			// Only "/" is replaced.
 			filenameDos=filenameDos.Replace("/", "_");
 			textBox1.Text=filenamePDF;
 			// The item order must stay file name, patient name, both, matching the indexes tested
@@ -334,12 +336,12 @@ namespace Aud {
 			if (AForm1.TotalTime>0) {
 				pf.DrawString(20,dY*9/48,AForm1.StrRecordingTime,fo14,36);
 				// TotalTime is in milliseconds. For example, 754000 gives 0 hours, 12 min and 34
-				// sec.
+				// sec; the hours are printed only when there are any.
 				iUur=AForm1.TotalTime/3600000;
 				iMin=(AForm1.TotalTime-iUur*60*60*1000)/60000;
 				iSec=(AForm1.TotalTime-(iUur*60*60*1000+(iMin*60*1000)))/1000;
 				
-				string S=iMin.ToString()+" min "+iSec.ToString("##")+" sec";
+				string S=(iUur>0?iUur.ToString()+" h ":"")+iMin.ToString()+" min "+iSec.ToString()+" sec";
 				pf.DrawString(dX/3,dY*9/48,S.ToString(),fo14,36);			
 			}
 
@@ -382,7 +384,7 @@ namespace Aud {
 				pf.DrawString(max,offset,s1,fo14,36);	
 				s1=AForm1.EmittedLi.ToString();          
 				pf.DrawString(max+step,offset,s1,fo14,36);
-				AForm1.EmittedTot=(AForm1.EmittedRe+AForm1.EmittedLi)/2;
+				AForm1.EmittedTot=AForm1.EmittedRe+AForm1.EmittedLi;
 				s1=AForm1.EmittedTot.ToString();          
 				pf.DrawString(max+step*2,offset,s1,fo14,36);	
 	
@@ -394,7 +396,7 @@ namespace Aud {
 				pf.DrawString(max,offset,s1,fo14,36);	
 				s1=AForm1.ReactionLi.ToString();          
 				pf.DrawString(max+step,offset,s1,fo14,36);
-				AForm1.ReactionTot=(AForm1.ReactionRe+AForm1.ReactionLi)/2;
+				AForm1.ReactionTot=AForm1.ReactionRe+AForm1.ReactionLi;
 				s1=AForm1.ReactionTot.ToString();          
 				pf.DrawString(max+step*2,offset,s1,fo14,36);				
 
@@ -406,7 +408,7 @@ namespace Aud {
 				pf.DrawString(max,offset,s1,fo14,36);	
 				s1=AForm1.ErrorLi.ToString();          
 				pf.DrawString(max+step,offset,s1,fo14,36);
-				AForm1.ErrorTot=(AForm1.ErrorRe+AForm1.ErrorLi)/2;
+				AForm1.ErrorTot=AForm1.ErrorRe+AForm1.ErrorLi;
 				s1=AForm1.ErrorTot.ToString();          
 				pf.DrawString(max+step*2,offset,s1,fo14,36);
 
@@ -417,32 +419,32 @@ namespace Aud {
 				pf.DrawString(max,offset,s1,fo14,36);	
 				s1=AForm1.NoReactionLi.ToString();          
 				pf.DrawString(max+step,offset,s1,fo14,36);
-				AForm1.NoReactionTot=(AForm1.NoReactionRe+AForm1.NoReactionLi)/2;
+				AForm1.NoReactionTot=AForm1.NoReactionRe+AForm1.NoReactionLi;
 				s1=AForm1.NoReactionTot.ToString();          
 				pf.DrawString(max+step*2,offset,s1,fo14,36);
 				
 				s1=AForm1.StrTrialsTone;          
 				offset=dY*35/y;
 				pf.DrawString(xOffset,offset,s1,fo14,36);	
-				// Divided by 10 before printing, so 35 prints as "3.5".
-				s1=(AForm1.TrialsPerToneRe/10F).ToString("##.##");          
+				// Divided by 10 before printing, so 35 prints as "3.5" and 0 as "0".
+				s1=(AForm1.TrialsPerToneRe/10F).ToString("0.##");          
 				pf.DrawString(max,offset,s1,fo14,36);	
-				s1=(AForm1.TrialsPerToneLi/10F).ToString("##.##");          
+				s1=(AForm1.TrialsPerToneLi/10F).ToString("0.##");          
 				pf.DrawString(max+step,offset,s1,fo14,36);
 				AForm1.TrialsPerToneTot=(AForm1.TrialsPerToneRe+AForm1.TrialsPerToneLi)/2;
-				s1=(AForm1.TrialsPerToneTot/10F).ToString("##.##");          
+				s1=(AForm1.TrialsPerToneTot/10F).ToString("0.##");          
 				pf.DrawString(max+step*2,offset,s1,fo14,36);
 				
 				s1=AForm1.StrReactionTime;          
 				offset=dY*36/y;
 				pf.DrawString(xOffset,offset,s1,fo14,36);	
-				// Divided by 1000 before printing, so 2340 prints as "2.34".
-				s1=(AForm1.MeanReactionTimeRe/1000F).ToString("##.##");          
+				// Divided by 1000 before printing, so 2340 prints as "2.34" and 640 as "0.64".
+				s1=(AForm1.MeanReactionTimeRe/1000F).ToString("0.##");          
 				pf.DrawString(max,offset,s1,fo14,36);	
-				s1=(AForm1.MeanReactionTimeLi/1000F).ToString("##.##");          
+				s1=(AForm1.MeanReactionTimeLi/1000F).ToString("0.##");          
 				pf.DrawString(max+step,offset,s1,fo14,36);
 				AForm1.MeanReactionTimeTot=(AForm1.MeanReactionTimeRe+AForm1.MeanReactionTimeLi)/2;
-				s1=(AForm1.MeanReactionTimeTot/1000F).ToString("##.##");          
+				s1=(AForm1.MeanReactionTimeTot/1000F).ToString("0.##");          
 				pf.DrawString(max+step*2,offset,s1,fo14,36);								
 			}
 
@@ -622,7 +624,7 @@ namespace Aud {
 			// beneath them.
 			for(x=first;x<14;x++) {
 				if ((AForm1.RL[x]>0)&(AForm1.RL[x]<1255)) {
-					pf.DrawEllipse(x*dX/28-16,net+AForm1.RL[x]*dY/y-16,32,32,7,LineStyle.Solid,PDFColor.Black,PDFColor.White,GraphicsMode.FillAndDraw);
+					pf.DrawEllipse(x*dX/28-AForm1.PDFEllipse*4/3,net+AForm1.RL[x]*dY/y-AForm1.PDFEllipse*4/3,AForm1.PDFEllipse*8/3,AForm1.PDFEllipse*8/3,AForm1.PDFEllipseThickness*2/3,LineStyle.Solid,PDFColor.Black,PDFColor.White,GraphicsMode.FillAndDraw);
 				}
 			}	
 
@@ -644,8 +646,8 @@ namespace Aud {
 			// scale as RL, shifted right by dX/2 onto the second grid.
 			for(x=first;x<14;x++) {
 				if ((AForm1.LL[x]>0)&(AForm1.LL[x]<1255)) {
-					pf.DrawLine(dX/2+(x*dX/28-18),net+AForm1.LL[x]*dY/y-18,dX/2+(x*dX/28+18),net+AForm1.LL[x]*dY/y+18,Sthickness,LineStyle.Solid,st);
-					pf.DrawLine(dX/2+(x*dX/28-20),net+AForm1.LL[x]*dY/y+20,dX/2+(x*dX/28+18),net+AForm1.LL[x]*dY/y-18,Sthickness,LineStyle.Solid,st);
+					pf.DrawLine(dX/2+(x*dX/28-AForm1.PDFEllipse*3/2),net+AForm1.LL[x]*dY/y-AForm1.PDFEllipse*3/2,dX/2+(x*dX/28+AForm1.PDFEllipse*3/2),net+AForm1.LL[x]*dY/y+AForm1.PDFEllipse*3/2,AForm1.PDFEllipseThickness*2/3,LineStyle.Solid,st);
+					pf.DrawLine(dX/2+(x*dX/28-AForm1.PDFEllipse*3/2),net+AForm1.LL[x]*dY/y+AForm1.PDFEllipse*3/2,dX/2+(x*dX/28+AForm1.PDFEllipse*3/2),net+AForm1.LL[x]*dY/y-AForm1.PDFEllipse*3/2,AForm1.PDFEllipseThickness*2/3,LineStyle.Solid,st);
 				}
 			}	
 
@@ -658,8 +660,9 @@ namespace Aud {
 			string filenamePDF,filenamePat,filenameDos;
 			FileInfo fi=new FileInfo(AForm1.AudFileName);
 			filenamePDF=fi.Name;
-			filenamePDF=filenamePDF.Replace(".adf", ".pdf");
+			filenamePDF=filenamePDF.Replace(".adf", ".pdf").Replace(".ADF", ".pdf");
 			filenamePat=(AForm1.PatientName.Trim())+"_"+(AForm1.PatientFirstName.Trim())+".pdf";
+			filenamePat=filenamePat.Replace("/", "_");
 			filenameDos=(AForm1.PatientName.Trim())+"_"+(AForm1.PatientFirstName.Trim())+filenamePDF;
 			filenameDos=filenameDos.Replace("/", "_");
 
@@ -681,7 +684,8 @@ namespace Aud {
 
 			SecurityManager sec=new SecurityManager();
 			sec.Encryption=Encryption.Enhanced;
-			sec.OwnerPassword="owner";
+			// A new random owner password for each file, so that no known password opens it.
+			sec.OwnerPassword=Guid.NewGuid().ToString("N");
 			sec.UserPassword=textBox2.Text.ToString().Trim();
 			sec.AllowCopy=true;
 			sec.AllowEdit=true;
@@ -690,8 +694,17 @@ namespace Aud {
 			Printen50(doc, 3);
 			filenameDos=textBox1.Text.ToString();
 			// A bare name from textBox1 resolves against the current working directory.
-			// FileMode.Create overwrites an existing file.
-			FileStream fs=new FileStream(filenameDos, FileMode.Create, FileAccess.Write);
+			// FileMode.Create overwrites an existing file. A file that cannot be written is
+			// reported, and the form stays open for another name.
+			FileStream fs;
+			try {
+				fs=new FileStream(filenameDos, FileMode.Create, FileAccess.Write);
+			}
+			catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
+				this.Cursor=System.Windows.Forms.Cursors.Default;
+				MessageBox.Show(ex.Message,filenameDos,MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
+			}
 			// If Generate throws, the stream is still closed, the exception leaves this method,
 			// and the file is not opened.
 			try {
@@ -775,9 +788,9 @@ namespace Aud {
 
 		private void SettingsButton_MouseClick(object sender, MouseEventArgs e) {
 			if(e.Button==MouseButtons.Left) {
-				// A new menu is built on each left click. The underscore items have no handler, so
-				// clicking them does nothing.
-				ContextMenuStrip cm=new ContextMenuStrip();
+				// A new menu is built on each left click and released with the form. The underscore
+				// items have no handler, so clicking them does nothing. e.Y is within the button.
+				ContextMenuStrip cm=new ContextMenuStrip(components);
 				cm.Items.Add(AForm1.StrGridColor,null,new System.EventHandler(this.GridButton_Click));
 				cm.Items.Add("___________________________",null,null);
 				cm.Items.Add(AForm1.StrThicknessSignalPlus,null,new System.EventHandler(this.SignalPlusButton_Click));
@@ -791,7 +804,7 @@ namespace Aud {
 				cm.Items.Add("___________________________",null,null);
 				cm.Items.Add(AForm1.StrEllipsePlus,null,new System.EventHandler(this.EllipseLargePlusButton_Click));
 				cm.Items.Add(AForm1.StrEllipseMin,null,new System.EventHandler(this.EllipseLargeMinButton_Click));
-				cm.Show(this,new Point(SettingsButton.Left,e.Y+10));
+				cm.Show(this,new Point(SettingsButton.Left,SettingsButton.Top+e.Y+10));
 			}
 		}
 		
@@ -823,7 +836,11 @@ namespace Aud {
 			pictureBox1.Width=panel1.Width;
 			pictureBox1.Height=panel1.Height;
 
-			Graphics g=pictureBox1.CreateGraphics();
+			// Drawn into the picture box's own image, which it repaints from when it is uncovered.
+			Image old=pictureBox1.Image;
+			pictureBox1.Image=new Bitmap(panel1.Width,panel1.Height);
+			if(old!=null) old.Dispose();
+			Graphics g=Graphics.FromImage(pictureBox1.Image);
 			//achtergrond
 			Color col;
 			col=default(Color);
@@ -837,6 +854,7 @@ namespace Aud {
 			Color kleurNet=Color.Red;
 			Pen pen1=new Pen(kleurNet,AForm1.PDFSignalThickness);
 			kleurNet=AFuncties.kleur(AForm1.PDFGridColor);
+			pen1.Dispose();
 			pen1=new Pen(kleurNet,AForm1.PDFGridThickness);
 			// On the 402 × 258 panel, the three horizontal lines fall at y 43, 128 and 213.
 			for(x=0;x<3;x++)g.DrawLine(pen1,0,(panel1.Height/6)+(panel1.Height-2)*x/3,panel1.Width,(panel1.Height/6)+(panel1.Height-2)*x/3);
@@ -861,6 +879,7 @@ namespace Aud {
 				g.DrawEllipse(pen2,(panel1.Width/10)-(AForm1.PDFEllipse*2/3)+panel1.Width*x/9,(panel1.Height/6)-(AForm1.PDFEllipse*2/3)+panel1.Height*Lijn[x]/3,AForm1.PDFEllipse*4/3,AForm1.PDFEllipse*4/3);
 			}
 			//Li
+			pen3.Dispose();
 			pen3=new Pen(Color.Blue,AForm1.PDFSignalThickness);
 			for(x=4;x<8;x++) {
 				g.DrawLine(pen3,(panel1.Width/10)+panel1.Width*x/9,(panel1.Height/6)+panel1.Height*Lijn[x]/3,(panel1.Width/10)+panel1.Width*(x+1)/9,(panel1.Height/6)+panel1.Height*Lijn[x+1]/3);
@@ -868,6 +887,9 @@ namespace Aud {
 				g.DrawLine(pen2,(panel1.Width/10)-(AForm1.PDFEllipse/2)+panel1.Width*x/9,(panel1.Height/6)+(AForm1.PDFEllipse*2/3)+panel1.Height*Lijn[x]/3,(panel1.Width/10)+(AForm1.PDFEllipse*2/3)+panel1.Width*x/9,(panel1.Height/6)-(AForm1.PDFEllipse*2/3)+panel1.Height*Lijn[x]/3);
 			}
 
+			pen1.Dispose();
+			pen2.Dispose();
+			pen3.Dispose();
 			g.Dispose();
 		}
 		

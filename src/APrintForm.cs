@@ -40,6 +40,9 @@ namespace Aud
 
             void OkButton_Click(object sender, EventArgs e)
                 {
+                 // Without a printer chosen (none installed, or none listed when the form
+                 // opened) there is nothing to print to.
+                 if (listBox1.SelectedIndex < 0) return;
                  Cursor = Cursors.WaitCursor;
                  PrintReport();
                  AForm1.PrinterKeuze = listBox1.SelectedIndex;
@@ -62,6 +65,7 @@ namespace Aud
                  // Print finishes sending the job before it returns, which is why OkButton_Click
                  // keeps the wait cursor up until then.
                  pd.Print();
+                 psd.Dispose(); pd.Dispose();
                 }
 
             private void Printen(Object sender, PrintPageEventArgs e)
@@ -99,7 +103,7 @@ namespace Aud
 
                 Font arial=new Font("Arial", 20);
                 g.DrawString(AForm1.S406, arial, Brushes.Black, pageX/3, y);
-                arial = new Font("Arial", 11);
+                arial.Dispose(); arial = new Font("Arial", 11);
                 DateTime d=DateTime.Now;
                 // The current date and time, in the current culture's default format.
                 g.DrawString(d.ToString(), arial, Brushes.Black, pageX * 2 / 3, pageY /40);
@@ -118,26 +122,26 @@ namespace Aud
                 g.DrawString(drawString, arial, Brushes.Black, xMarge, pageY * 8 / 52);
 
                 int hour = 0, min=0, sec=0;
-                // TotalTime is split as milliseconds: 125 000 gives hour 0, min 2 and sec 5. When
-                // it is zero or less, this row is left out and PrintTable prints the short summary
-                // instead.
+                // TotalTime is split as milliseconds: 125 000 gives hour 0, min 2 and sec 5; the
+                // hours are printed only when there are any. When it is zero or less, this row is
+                // left out and PrintTable prints the short summary instead.
                 if (AForm1.TotalTime > 0)
                     {
                      g.DrawString(AForm1.StrRecordingTime, arial, Brushes.Black, xMarge, pageY * 9 / 52);
                      hour = AForm1.TotalTime / (1000 * 60 * 60);
                      min = (AForm1.TotalTime - hour * 60 * 60 * 1000) / (1000 * 60);
                      sec = (AForm1.TotalTime - (hour * 60 * 60 * 1000+min*60*1000)) / (1000);
-                     drawString = min + " min " + sec.ToString("##") + " sec";
+                     drawString = (hour > 0 ? hour + " h " : "") + min + " min " + sec + " sec";
                      g.DrawString(drawString, arial, Brushes.Black, pageX / 3, pageY * 9 / 52);
                     }
 
-                arial = new Font("Arial", 14);
+                arial.Dispose(); arial = new Font("Arial", 14);
                 g.DrawString(AForm1.S290, arial, Brushes.Black, pageX * 18 / 90, pageY * 33 / 160);
                 g.DrawString(AForm1.S300, arial, Brushes.Black, pageX * 64 / 90, pageY * 33 / 160);
                 // Heading of the remarks block, which starts at 33/40 of the page height.
                 g.DrawString(AForm1.S731, arial, Brushes.Black, xMarge, pageY * 127 / 160);
 
-                arial = new Font("Arial", 12);
+                arial.Dispose(); arial = new Font("Arial", 12);
                 String SG9 = "", SG10="", SG11="", SG12="", SG13="", SG14="";
 
                 // TAAL values 1 to 5 pick one language's six remark lines. Any other value leaves
@@ -162,7 +166,7 @@ namespace Aud
                 drawString = AForm1.S750 + " " + AForm1.SG15;
                 g.DrawString(drawString, arial, Brushes.Black, xMarge, pageY * 39 / 40);
 
-                drawString = "http://www.audiometer.example"; arial = new Font("Arial", 8);
+                drawString = "http://www.audiometer.example"; arial.Dispose(); arial = new Font("Arial", 8);
                 g.DrawString(drawString, arial, Brushes.Black, pageX * 4 / 5, pageY * 39 / 40);
 
                 // The grid and table are drawn before the curves, so the curves and markers lie on
@@ -210,7 +214,7 @@ namespace Aud
                      g.DrawEllipse(penEllipse, k * pageX/28-AForm1.PrintEllipse/2, y+AForm1.RL[k] * pageY /uittreding-AForm1.PrintEllipse/2, AForm1.PrintEllipse, AForm1.PrintEllipse);
                     }
 
-                myPen = new Pen(Color.Blue, AForm1.PrintSignalThickness);
+                myPen.Dispose(); myPen = new Pen(Color.Blue, AForm1.PrintSignalThickness);
 
                 for (k = 0; k < 13; k++)
                     {
@@ -238,6 +242,7 @@ namespace Aud
                          g.DrawLine(penEllipse, pageX / 2 + k * pageX / 28 - AForm1.PrintEllipse / 2, y + AForm1.LL[k] * pageY / uittreding + AForm1.PrintEllipse / 2, pageX / 2 + k * pageX / 28 + AForm1.PrintEllipse / 2, y + AForm1.LL[k] * pageY / uittreding - AForm1.PrintEllipse / 2);
                         }
                     }
+                arial.Dispose(); myPen.Dispose(); penEllipse.Dispose();
                 }
     
             void PrintGrid(Graphics g, int xPage, int yPage)
@@ -295,7 +300,7 @@ namespace Aud
 
                  // The pen must go back to Solid here because the same pen draws the dB rows
                  // below.
-                 arial=new Font("Arial",9); myPen.DashStyle=System.Drawing.Drawing2D.DashStyle.Solid;
+                 arial.Dispose(); arial=new Font("Arial",9); myPen.DashStyle=System.Drawing.Drawing2D.DashStyle.Solid;
                  int dB=-10; i=1;
 
                  // Twenty rows from -10 to 85 dB in steps of 5. lentehz = 100 is the span from -15
@@ -322,6 +327,7 @@ namespace Aud
 
                  myPen.Dispose();
                  myNulPen.Dispose();
+                 arial.Dispose();
                 }
 
             void PrintTable(Graphics g, int xPage, int yPage)
@@ -349,7 +355,7 @@ namespace Aud
                       DrawString = "Meta data";
                       g.DrawString(DrawString, tableFont, Brushes.Black, tableLeft, y);
 
-                      tableFont = new Font("Arial", 11);
+                      tableFont.Dispose(); tableFont = new Font("Arial", 11);
                       y = yPage * 32 / tableBeginY;
                       DrawString = AForm1.StrRe;
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
@@ -365,8 +371,8 @@ namespace Aud
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
                       DrawString = AForm1.LossDbLi.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
-                      // Printing also stores each total in AForm1 as the mean of the two sides,
-                      // not only draws it.
+                      // Printing also stores each total in AForm1, not only draws it: the mean of
+                      // the two sides for levels, rates and times, their sum for counts.
                       AForm1.LossDbTot = (AForm1.LossDbRe + AForm1.LossDbLi) / 2;
                       DrawString = AForm1.LossDbTot.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
@@ -378,7 +384,7 @@ namespace Aud
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
                       DrawString = AForm1.EmittedLi.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
-                      AForm1.EmittedTot = (AForm1.EmittedRe + AForm1.EmittedLi) / 2;
+                      AForm1.EmittedTot = AForm1.EmittedRe + AForm1.EmittedLi;
                       DrawString = AForm1.EmittedTot.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
 
@@ -389,7 +395,7 @@ namespace Aud
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
                       DrawString = AForm1.ReactionLi.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
-                      AForm1.ReactionTot = (AForm1.ReactionRe + AForm1.ReactionLi) / 2;
+                      AForm1.ReactionTot = AForm1.ReactionRe + AForm1.ReactionLi;
                       DrawString = AForm1.ReactionTot.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
 
@@ -400,7 +406,7 @@ namespace Aud
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
                       DrawString = AForm1.ErrorLi.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
-                      AForm1.ErrorTot = (AForm1.ErrorRe + AForm1.ErrorLi) / 2;
+                      AForm1.ErrorTot = AForm1.ErrorRe + AForm1.ErrorLi;
                       DrawString = AForm1.ErrorTot.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
 
@@ -411,37 +417,37 @@ namespace Aud
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
                       DrawString = AForm1.NoReactionLi.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
-                      AForm1.NoReactionTot = (AForm1.NoReactionRe + AForm1.NoReactionLi) / 2;
+                      AForm1.NoReactionTot = AForm1.NoReactionRe + AForm1.NoReactionLi;
                       DrawString = AForm1.NoReactionTot.ToString();
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
 
                       DrawString = AForm1.StrTrialsTone;
                       y = yPage * 38 / tableBeginY;
                       g.DrawString(DrawString, tableFont, Brushes.Black, tableLeft, y);
-                      // Stored in tenths, so 25 prints as 2.5.
-                      DrawString = (AForm1.TrialsPerToneRe/10f).ToString("##.##");
+                      // Stored in tenths, so 25 prints as 2.5 and 0 as 0.
+                      DrawString = (AForm1.TrialsPerToneRe/10f).ToString("0.##");
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
-                      DrawString = (AForm1.TrialsPerToneLi/10f).ToString("##.##");
+                      DrawString = (AForm1.TrialsPerToneLi/10f).ToString("0.##");
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
                       AForm1.TrialsPerToneTot = (AForm1.TrialsPerToneRe + AForm1.TrialsPerToneLi)/2;
-                      DrawString = (AForm1.TrialsPerToneTot / 10f).ToString("##.##");
+                      DrawString = (AForm1.TrialsPerToneTot / 10f).ToString("0.##");
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
 
                       DrawString = AForm1.StrReactionTime;
                       y = yPage * 39 / tableBeginY;
                       g.DrawString(DrawString, tableFont, Brushes.Black, tableLeft, y);
-                      // Divided by 1000 for display, so 1234 prints as 1.23.
-                      DrawString = (AForm1.MeanReactionTimeRe / 1000f).ToString("##.##");
+                      // Divided by 1000 for display, so 1234 prints as 1.23 and 640 as 0.64.
+                      DrawString = (AForm1.MeanReactionTimeRe / 1000f).ToString("0.##");
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft, y);
-                      DrawString = (AForm1.MeanReactionTimeLi / 1000f).ToString("##.##");
+                      DrawString = (AForm1.MeanReactionTimeLi / 1000f).ToString("0.##");
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY, y);
                       AForm1.MeanReactionTimeTot = (AForm1.MeanReactionTimeRe + AForm1.MeanReactionTimeLi) / 2;
-                      DrawString = (AForm1.MeanReactionTimeTot / 1000f).ToString("##.##");
+                      DrawString = (AForm1.MeanReactionTimeTot / 1000f).ToString("0.##");
                       g.DrawString(DrawString, tableFont, Brushes.Black, xLeft + tableStapY * 2, y);
                      }
                  else
                      {
-                      tableFont = new Font("Arial", 12);
+                      tableFont.Dispose(); tableFont = new Font("Arial", 12);
 
                       AFuncties.MeanDecibelsReLiBepalen();
 
@@ -459,15 +465,17 @@ namespace Aud
                       y = yPage * 35 / tableBeginY;
                       g.DrawString(DrawString, tableFont, Brushes.Black, tableLeft, y);
                      }
+                 tableFont.Dispose();
                 }
 
             void SettingsButton_MouseClick(object sender, MouseEventArgs e)
                 {
                  if (e.Button == MouseButtons.Left)
                  {
-                  // A new menu is built on every left click. The underscore items have no handler
-                  // and serve as separators.
-                  ContextMenuStrip drawBar = new ContextMenuStrip();
+                  // A new menu is built on every left click and released with the form. The
+                  // underscore items have no handler and serve as separators. e.Y is within the
+                  // button.
+                  ContextMenuStrip drawBar = new ContextMenuStrip(components);
 
                   drawBar.Items.Add(AForm1.StrGridColor, null, GridButton_Click);
                   drawBar.Items.Add("___________________________", null, null);
@@ -484,7 +492,7 @@ namespace Aud
                   drawBar.Items.Add(AForm1.StrEllipsePlus, null, EllipseLargePlusButton_Click);
                   drawBar.Items.Add(AForm1.StrEllipseMin, null, EllipseLargeMinButton_Click);
 
-                  drawBar.Show(this, new Point(SettingsButton.Left, e.Y + 10));
+                  drawBar.Show(this, new Point(SettingsButton.Left, SettingsButton.Top + e.Y + 10));
                  }
                 }
             
@@ -583,8 +591,8 @@ namespace Aud
                 }
 
             /// <summary>
-            /// The preview is drawn through CreateGraphics on each form paint. Nothing is kept
-            /// between paints, so everything must be redrawn here.
+            /// The preview is drawn anew into the picture box's image on each form paint, so
+            /// everything must be redrawn here.
             /// </summary>
             private void APrintForm_Paint(object sender, PaintEventArgs e)
                 {
@@ -594,7 +602,11 @@ namespace Aud
                  // the preview area.
                  pictureBox1.Width = panel1.Width; pictureBox1.Height = panel1.Height;
 
-                 Graphics g = pictureBox1.CreateGraphics();
+                 // Drawn into the picture box's own image, which it repaints from when it is uncovered.
+                 Image old = pictureBox1.Image;
+                 pictureBox1.Image = new Bitmap(panel1.Width, panel1.Height);
+                 if (old != null) old.Dispose();
+                 Graphics g = Graphics.FromImage(pictureBox1.Image);
 
                  Color setColor = new Color();
                  setColor = panel1.BackColor;
@@ -640,6 +652,7 @@ namespace Aud
 
                      }
 
+                 mySigPen.Dispose();
                  mySigPen = new Pen(Color.Blue, AForm1.PrintSignalThickness);
 
                  for (i = 4; i < 8; i++)
@@ -649,6 +662,7 @@ namespace Aud
                       g.DrawLine(myEllipsePen, panel1.Width / 10 - AForm1.PrintEllipse / 2 + panel1.Width * i / 9, panel1.Height / 6 + AForm1.PrintEllipse / 2 + panel1.Height * randint[i] / 3, panel1.Width / 10 + AForm1.PrintEllipse / 2 + panel1.Width * i / 9, panel1.Height / 6 - AForm1.PrintEllipse / 2 + panel1.Height * randint[i] / 3);
                      }
 
+                 myPen.Dispose(); mySigPen0.Dispose(); mySigPen.Dispose(); myEllipsePen.Dispose();
                  g.Dispose();
                 }
         }

@@ -50,5 +50,17 @@ namespace Aud.Tests
 			ListBox printers = Helpers.Find<ListBox>(print, "listBox1");
 			Assert.Equal(printers.Items.Count - 1, printers.SelectedIndex);
 		}
+
+		[Fact]
+		public void StartWithNoPrinterChosenKeepsTheForm()
+		{
+			AViewForm view = Helpers.OpenView();
+			// What Quit stores after a session without printers.
+			AForm1.PrinterKeuze = -1;
+			APrintForm print = Helpers.Open<APrintForm>(view, "PrintButton");
+			Assert.Equal(-1, Helpers.Find<ListBox>(print, "listBox1").SelectedIndex);
+			Helpers.Find<Button>(print, "StartButton").PerformClick();
+			Assert.False(print.IsDisposed);
+		}
 	}
 }
