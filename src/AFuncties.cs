@@ -40,15 +40,15 @@ namespace Aud
 		public static int MinimumBepalen(int[] A,int B,int C)
 		{
 			int Res = 60000;
-			// Index B itself is never compared, and an empty range returns 60000.
-			for (int I = B + 1;I < C;I++)
+			// Indexes B up to C-1 are compared, and an empty range returns 60000.
+			for (int I = B;I < C;I++)
 				Res = (Res > A[I])?A[I]:Res;
 			return Res;
 		}
 		public static int MaximumBepalen(int[] A,int B,int C)
 		{
 			int Res = 0;
-			for (int I = B + 1;I < C;I++)
+			for (int I = B;I < C;I++)
 				Res = (Res >= A[I])?Res:A[I];
 			return Res;
 		}

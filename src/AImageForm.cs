@@ -21,7 +21,7 @@ namespace Aud {
             int FW,           int I,               int u,              int S,            int C,
             int OP,           int CP,               int Q,                int PAF,		        String F
         );
-        private const int FW_HEAVY = 600;
+        private const int FW_HEAVY = 900;
         private const int ANSI_CHARSET = 0;
         private const int OUT_DEFAULT_PRECIS = 0;
         private const int CLIP_DEFAULT_PRECIS = 0;
@@ -54,9 +54,7 @@ namespace Aud {
 
         [DllImport("gdi32.dll")]
         static extern IntPtr CreateSolidBrush(
-            BrushStyles enBrushStyle,// brush color value
-            int crColor
-
+            int crColor // brush color value
             );
 
         [DllImport("gdi32.dll")]
@@ -230,10 +228,11 @@ namespace Aud {
                     Help2 = Help2.Replace("/", "_");
                     break;
             }
+            Help1 = Help1.Replace("/", "_");
             FileNameTextBox.Text = Help;
 
 
-            AForm1.PDFIndex = TypeComboBox.SelectedIndex;
+            TypeComboBox.SelectedIndex = AForm1.PDFIndex;
 
             if (TypeComboBox.SelectedIndex == 0)
                 FileNameTextBox.Text = Help;
@@ -775,20 +774,20 @@ namespace Aud {
             // outside the ANSI code page do not print as entered.
             TextOut(hdc, xImg * 13 / 40, Bovenrand * 3, AForm1.PatientName.Trim(), AForm1.PatientName.Trim().Length);
             TextOut(hdc, xImg * 13 / 40, Bovenrand * 4, AForm1.PatientFirstName.Trim(), AForm1.PatientFirstName.Trim().Length);
-            TextOut(hdc, xImg * 13 / 40, Bovenrand * 5, AForm1.PatientBirthDate, AForm1.PatientBirthDate.Trim().Length);
+            TextOut(hdc, xImg * 13 / 40, Bovenrand * 5, AForm1.PatientBirthDate.Trim(), AForm1.PatientBirthDate.Trim().Length);
             TextOut(hdc, xImg * 13 / 40, Bovenrand * 6, AForm1.PatientDossier, AForm1.PatientDossier.Length);
             int Hr, Mr, Sr;
             Hr = 0;
             Mr = 0;
             Sr = 0;
             // TotalTime is in milliseconds. Example: 754000 ms gives Hr 0, Mr 12, Sr 34, printed
-            // as "12 min 34 sec". Whole hours are taken off first and are not printed.
+            // as "12 min 34 sec". Whole hours are taken off first and printed only when there are any.
             if (AForm1.TotalTime > 0) {
                 TextOut(hdc, x1, Bovenrand * 8, AForm1.StrRecordingTime, AForm1.StrRecordingTime.Length);
                 Hr = AForm1.TotalTime / 3600000;
                 Mr = (AForm1.TotalTime - Hr * 60 * 60 * 1000) / 60000;
                 Sr = (AForm1.TotalTime - (Hr * 60 * 60 * 1000 + Mr * 60 * 1000)) / 1000;
-                string StrTime = Mr.ToString() + " min " + Sr.ToString("##") + " sec";
+                string StrTime = (Hr > 0 ? Hr.ToString() + " h " : "") + Mr.ToString() + " min " + Sr.ToString() + " sec";
                 TextOut(hdc, xImg * 13 / 40, Bovenrand * 8, StrTime.ToString(), StrTime.Length);
             }
             string Text9;
@@ -997,7 +996,7 @@ namespace Aud {
                 Prevx++;
                 Hz += 5;
             }
-            DeleteObject(hFontOriginal);
+            DeleteObject(SelectObject(hdc, hFontOriginal));
             IntPtr hPen;
 
             hPen = CreatePen(PenStyles.PS_SOLID, AForm1.ImgGridThickness, kleurGrid);
@@ -1070,7 +1069,7 @@ namespace Aud {
                     MoveToEx(hdc, x1 + xPage / 28, y1 + yPage * Prevx / Boven - AForm1.ImgGridThickness, IntPtr.Zero);
                     LineTo(hdc, xPage / 2 - xPage / 28, y1 + yPage * Prevx / Boven - AForm1.ImgGridThickness);
                     MoveToEx(hdc, x1 + xPage / 28, y1 + yPage * Prevx / Boven + AForm1.ImgGridThickness, IntPtr.Zero);
-                    LineTo(hdc, xPage / 2 - (xPage / 28 + x1), y1 + yPage * Prevx / Boven + AForm1.ImgGridThickness);
+                    LineTo(hdc, xPage / 2 - xPage / 28, y1 + yPage * Prevx / Boven + AForm1.ImgGridThickness);
                     MoveToEx(hdc, xPage / 2 + xPage / 28, y1 + yPage * Prevx / Boven - AForm1.ImgGridThickness, IntPtr.Zero);
                     LineTo(hdc, xPage - (xPage / 28 + x1), y1 + yPage * Prevx / Boven - AForm1.ImgGridThickness);
                     MoveToEx(hdc, xPage / 2 + xPage / 28, y1 + yPage * Prevx / Boven + AForm1.ImgGridThickness, IntPtr.Zero);
@@ -1178,28 +1177,26 @@ namespace Aud {
                 y = yPage * 37 / Regels;
 
                 TextOut(hdc, x1, y, Help, Help.Length);
-                // Trials per tone is kept in tenths: 23 prints as "2.3". With the "##.#" format,
-                // values below one print with no leading zero (5 gives ".5") and zero prints as an
-                // empty string.
-                Help = ((float)AForm1.TrialsPerToneRe / 10).ToString("##.#");
+                // Trials per tone is kept in tenths: 23 prints as "2.3", 5 as "0.5" and 0 as "0".
+                Help = ((float)AForm1.TrialsPerToneRe / 10).ToString("0.#");
                 SetTextColor(hdc, 0);
                 TextOut(hdc, x, y, Help, Help.Length);
-                Help = ((float)AForm1.TrialsPerToneLi / 10).ToString("##.#");
+                Help = ((float)AForm1.TrialsPerToneLi / 10).ToString("0.#");
                 TextOut(hdc, x + vak, y, Help, Help.Length);
-                AForm1.TrialsPerToneTot = AForm1.TrialsPerToneRe + AForm1.TrialsPerToneLi;
-                Help = ((float)AForm1.TrialsPerToneTot / 10).ToString("##.#");
+                AForm1.TrialsPerToneTot = (AForm1.TrialsPerToneRe + AForm1.TrialsPerToneLi) / 2;
+                Help = ((float)AForm1.TrialsPerToneTot / 10).ToString("0.#");
                 TextOut(hdc, x + vak * 2, y, Help, Help.Length);
                 Help = AForm1.StrReactionTime;
                 y = yPage * 38 / Regels;
                 TextOut(hdc, x1, y, Help, Help.Length);
                 SetTextColor(hdc, 0);
-                Help = ((float)AForm1.MeanReactionTimeRe / 1000).ToString("##.##");
+                Help = ((float)AForm1.MeanReactionTimeRe / 1000).ToString("0.##");
                 TextOut(hdc, x, y, Help, Help.Length);
-                Help = ((float)AForm1.MeanReactionTimeLi / 1000).ToString("##.##");
+                Help = ((float)AForm1.MeanReactionTimeLi / 1000).ToString("0.##");
                 TextOut(hdc, x + vak, y, Help, Help.Length);
 
-                AForm1.ReactionTot = (AForm1.MeanReactionTimeRe + AForm1.MeanReactionTimeLi) / 2;
-                Help = ((float)AForm1.ReactionTot / 1000).ToString("##.##");
+                AForm1.MeanReactionTimeTot = (AForm1.MeanReactionTimeRe + AForm1.MeanReactionTimeLi) / 2;
+                Help = ((float)AForm1.MeanReactionTimeTot / 1000).ToString("0.##");
                 TextOut(hdc, x + vak * 2, y, Help, Help.Length);
             }
             else {
@@ -1218,6 +1215,7 @@ namespace Aud {
                 y = yPage * 38 / Regels;
                 TextOut(hdc, x1, y, Help, Help.Length);
             }
+            DeleteObject(hFont);
         }
 
         #endregion
@@ -1317,6 +1315,7 @@ namespace Aud {
                     Help2 = Help2.Replace("/", "_");
                     break;
             }
+            Help1 = Help1.Replace("/", "_");
             if (TypeComboBox.SelectedIndex == 0)
                 FileNameTextBox.Text = Help;
             if (TypeComboBox.SelectedIndex == 1)
@@ -1326,8 +1325,7 @@ namespace Aud {
         }
 
         /// <summary>
-        /// Preview only. It draws on the picture box through CreateGraphics, which does not
-        /// persist, so the image is redrawn on each form repaint.
+        /// Preview only. It draws into the picture box's image anew on each form repaint.
         /// </summary>
         private void ImageForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
             int x;
@@ -1338,7 +1336,12 @@ namespace Aud {
             pictureBox1.Width = panel1.Width;
             pictureBox1.Height = panel1.Height;
 
-            Graphics Graphic = pictureBox1.CreateGraphics();
+            // Drawn into the picture box's own image, which it repaints from when it is uncovered,
+            // and shown at once. The image is set only once: through the transparent panel, the
+            // picture box's own repaint runs this handler too.
+            if (pictureBox1.Image == null)
+                pictureBox1.Image = new Bitmap(panel1.Width, panel1.Height);
+            Graphics Graphic = Graphics.FromImage(pictureBox1.Image);
             Color Kleur = default(Color);
             Kleur = Color.White;
             SolidBrush SolidBrush = new SolidBrush(Kleur);
@@ -1389,6 +1392,7 @@ namespace Aud {
                 Graphic.DrawEllipse(pen, panel1.Width / 10 - AForm1.ImgEllipse / 2 + panel1.Width * x / 9, panel1.Height / 6 - AForm1.ImgEllipse / 2 + panel1.Height * rnd[x] / 3, AForm1.ImgEllipse, AForm1.ImgEllipse);
                 x++;
             }
+            LPen.Dispose();
             LPen = new Pen(Color.Blue, AForm1.ImgSignalThickness);
             x = 4;
             while (x < 8) {
@@ -1398,6 +1402,13 @@ namespace Aud {
                 Graphic.DrawLine(pen, panel1.Width / 10 - AForm1.ImgEllipse / 2 + panel1.Width * x / 9, panel1.Height / 6 + AForm1.ImgEllipse / 2 + panel1.Height * rnd[x] / 3, panel1.Width / 10 + AForm1.ImgEllipse / 2 + panel1.Width * x / 9, panel1.Height / 6 - AForm1.ImgEllipse / 2 + panel1.Height * rnd[x] / 3);
                 x++;
             }
+            LowestPen.Dispose();
+            LeftPen.Dispose();
+            LPen.Dispose();
+            pen.Dispose();
+            Graphic.Dispose();
+            Graphic = pictureBox1.CreateGraphics();
+            Graphic.DrawImage(pictureBox1.Image, 0, 0);
             Graphic.Dispose();
             Done = 1;
         }
@@ -1426,7 +1437,7 @@ namespace Aud {
                 Menu1.Items.Add(AForm1.StrEllipsePlus, null, EllipseLargePlusButton_Click);
                 Menu1.Items.Add(AForm1.StrEllipseMin, null, EllipseLargeMinButton_Click);
 
-                Menu1.Show(this, new Point(SettingsButton.Left, e.Y + 10));
+                Menu1.Show(this, new Point(SettingsButton.Left, SettingsButton.Top + e.Y + 10));
             }
         }
 

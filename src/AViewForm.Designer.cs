@@ -796,7 +796,7 @@ namespace Aud
 		[DllImport("gdi32", EntryPoint = "CreatePen")]
 		private static extern IntPtr CreatePen(PenStyles enPenStyle, int nWidth, int crColor);
 		[DllImport("gdi32", EntryPoint = "CreateSolidBrush")]
-		private static extern IntPtr CreateSolidBrush(BrushStyles enBrushStyle, int crColor);
+		private static extern IntPtr CreateSolidBrush(int crColor);
 		[DllImport("gdi32", EntryPoint = "DeleteObject")]
 		private static extern bool DeleteObject(IntPtr hObject);
 		[DllImport("gdi32", EntryPoint = "SelectObject")]

@@ -443,7 +443,7 @@ namespace Aud
 				if (AForm1.RL[1] != 1255)
 					outp.WriteLine("125 Hertz  " + ((AForm1.RL[1] - 3) * 5).ToString());
 				if (AForm1.RL[2] != 1255)
-					outp.WriteLine("187 Hertz  " + ((AForm1.RL[2] - 3) * 5).ToString());
+					outp.WriteLine("188 Hertz  " + ((AForm1.RL[2] - 3) * 5).ToString());
 				if (AForm1.RL[3] != 1255)
 					outp.WriteLine("250 Hertz  " + ((AForm1.RL[3] - 3) * 5).ToString());
 				if (AForm1.RL[4] != 1255)
@@ -525,15 +525,15 @@ namespace Aud
 			try
 			{
 				// The XML uses the same 1255 filter and dB formula as the text file, with one
-				// element per frequency.
+				// element per frequency. Typed texts are escaped, so "<" or "&" keeps the file valid.
 				outp.WriteLine("<!-- XML OUTPUT PROTOCOL Audiometry-->");
 				outp.WriteLine("<!-- Feel free to use it !  -->");
 				outp.WriteLine("<PROTOCOL_Aud>");
 				outp.WriteLine("<PERSONALIA>");
-				outp.WriteLine("<PATIENTNAME>" + AForm1.PatientName.Trim() + "</PATIENTNAME>");
-				outp.WriteLine("<PATIENTFIRSTNAME>" + AForm1.PatientFirstName.Trim() + "</PATIENTFIRSTNAME>");
-				outp.WriteLine("<PATIENTBIRTHDATE>" + AForm1.PatientBirthDate.Trim() + "</PATIENTBIRTHDATE>");
-				outp.WriteLine("<PATIENTID>" + AForm1.PatientDossier.Trim() + "</PATIENTID>");
+				outp.WriteLine("<PATIENTNAME>" + System.Security.SecurityElement.Escape(AForm1.PatientName.Trim()) + "</PATIENTNAME>");
+				outp.WriteLine("<PATIENTFIRSTNAME>" + System.Security.SecurityElement.Escape(AForm1.PatientFirstName.Trim()) + "</PATIENTFIRSTNAME>");
+				outp.WriteLine("<PATIENTBIRTHDATE>" + System.Security.SecurityElement.Escape(AForm1.PatientBirthDate.Trim()) + "</PATIENTBIRTHDATE>");
+				outp.WriteLine("<PATIENTID>" + System.Security.SecurityElement.Escape(AForm1.PatientDossier.Trim()) + "</PATIENTID>");
 				outp.WriteLine("</PERSONALIA>");
 				outp.WriteLine("<PROTOCOL>");
 
@@ -604,15 +604,15 @@ namespace Aud
 				outp.WriteLine("</PROTOCOL>");
 				outp.WriteLine("<CONCLUSION>");
 				if (ProtocolTextBox.Lines.Length > (0))
-					outp.WriteLine("<Line1>" + ProtocolTextBox.Lines[0].ToString().Trim() + "</Line1>");
+					outp.WriteLine("<Line1>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[0].ToString().Trim()) + "</Line1>");
 				if (ProtocolTextBox.Lines.Length > (1))
-					outp.WriteLine("<Line2>" + ProtocolTextBox.Lines[1].ToString().Trim() + "</Line2>");
+					outp.WriteLine("<Line2>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[1].ToString().Trim()) + "</Line2>");
 				if (ProtocolTextBox.Lines.Length > (2))
-					outp.WriteLine("<Line3>" + ProtocolTextBox.Lines[2].ToString().Trim() + "</Line3>");
+					outp.WriteLine("<Line3>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[2].ToString().Trim()) + "</Line3>");
 				if (ProtocolTextBox.Lines.Length > (3))
-					outp.WriteLine("<Line4>" + ProtocolTextBox.Lines[3].ToString().Trim() + "</Line4>");
+					outp.WriteLine("<Line4>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[3].ToString().Trim()) + "</Line4>");
 				if (ProtocolTextBox.Lines.Length > (4))
-					outp.WriteLine("<Line5>" + ProtocolTextBox.Lines[4].ToString().Trim() + "</Line5>");
+					outp.WriteLine("<Line5>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[4].ToString().Trim()) + "</Line5>");
 				outp.WriteLine("</CONCLUSION>");
 				outp.WriteLine("</PROTOCOL_Aud>");
 				outp.Close();
@@ -784,22 +784,21 @@ namespace Aud
 			this.listView1.Items[5].SubItems[3].Text = AForm1.NoReactionTot.ToString();
 
 			this.listView1.Items[6].UseItemStyleForSubItems = false;
-			// Counts are kept in tenths. The "##.##" format prints 25 as "2.5" and prints nothing
-			// for 0.
-			this.listView1.Items[6].SubItems[1].Text = (AForm1.TrialsPerToneRe / 10f).ToString("##.##");
-			this.listView1.Items[6].SubItems[2].Text = (AForm1.TrialsPerToneLi / 10f).ToString("##.##");
+			// Counts are kept in tenths. The "0.##" format prints 25 as "2.5" and 0 as "0".
+			this.listView1.Items[6].SubItems[1].Text = (AForm1.TrialsPerToneRe / 10f).ToString("0.##");
+			this.listView1.Items[6].SubItems[2].Text = (AForm1.TrialsPerToneLi / 10f).ToString("0.##");
 
 			int teller = (AForm1.TrialsPerToneRe + AForm1.TrialsPerToneLi) / 2;
-			this.listView1.Items[6].SubItems[3].Text = (teller / 10f).ToString("##.##");
+			this.listView1.Items[6].SubItems[3].Text = (teller / 10f).ToString("0.##");
 
 
 			this.listView1.Items[7].UseItemStyleForSubItems = false;
 			// Reaction times are in milliseconds, so 1250 shows as "1.25".
-			this.listView1.Items[7].SubItems[1].Text = (AForm1.MeanReactionTimeRe / 1000f).ToString("##.##");
-			this.listView1.Items[7].SubItems[2].Text = (AForm1.MeanReactionTimeLi / 1000f).ToString("##.##");
+			this.listView1.Items[7].SubItems[1].Text = (AForm1.MeanReactionTimeRe / 1000f).ToString("0.##");
+			this.listView1.Items[7].SubItems[2].Text = (AForm1.MeanReactionTimeLi / 1000f).ToString("0.##");
 
 			int teller1 = (AForm1.MeanReactionTimeRe + AForm1.MeanReactionTimeLi) / 2;
-			this.listView1.Items[7].SubItems[3].Text = (teller1 / 1000f).ToString("##.##");
+			this.listView1.Items[7].SubItems[3].Text = (teller1 / 1000f).ToString("0.##");
 
 			// AForm1.Teller is forced to at least 1 here.
 			if (AForm1.Teller == 0)
@@ -1038,6 +1037,7 @@ namespace Aud
 						if (AForm1.LLOLD[i] > 0 & AForm1.LLOLD[i] < (1255))
 							LineTo(myDC, panel1.Width / 2 + i * panel1.Width / 28, AForm1.LLOLD[i] * panel1.Height / H);
 					}
+					DeleteObject(hPen);
 
 
 				}
@@ -1215,14 +1215,15 @@ namespace Aud
 		}
 
 		/// <summary>
-		/// The settings menu is built anew on each left click. The separator lines have no handler.
+		/// The settings menu is built anew on each left click and released with the form. The
+		/// separator lines have no handler.
 		/// Every other item redraws the chart after its change.
 		/// </summary>
 		private void SettingsButton_MouseClick(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				ContextMenuStrip oMenu = new ContextMenuStrip();
+				ContextMenuStrip oMenu = new ContextMenuStrip(components);
 				oMenu.Items.Add(AForm1.S727, null, SignalColor1_Click);
 				oMenu.Items.Add(AForm1.S722, null, GridColor_Click);
 				oMenu.Items.Add(AForm1.S724, null, BackColorButton_Click);
@@ -1240,7 +1241,7 @@ namespace Aud
 				oMenu.Items.Add("______________________________", null, null);
 				oMenu.Items.Add(AForm1.StrEllipseThicknessPlus, null, EllipseThickPlusButton_Click);
 				oMenu.Items.Add(AForm1.StrEllipseThicknessMin, null, EllipseThickMinButton_Click);
-				oMenu.Show(this, new Point(SettingsButton.Left, e.Y + 30));
+				oMenu.Show(this, new Point(SettingsButton.Left, SettingsButton.Top + e.Y + 30));
 			}
 		}
 
@@ -1486,11 +1487,11 @@ namespace Aud
 			// repaints.
 			Previous = 0;
 			// TotalTime is in milliseconds. Example: 3723000 gives 1 hour, 2 minutes and 3
-			// seconds. The "##" format prints nothing when the seconds are 0.
+			// seconds; the hours are shown only when there are any.
 			int uren = AForm1.TotalTime / 3600000;
 			int minuten = (AForm1.TotalTime - uren * 60 * 60000) / 60000;
 			int seconds = (AForm1.TotalTime - (minuten * 60000 + uren * 60 * 60000)) / 1000;
-			TimeLabel.Text = AForm1.StrRecordingTime + " " + minuten + " min " + seconds.ToString("##") + " sec";
+			TimeLabel.Text = AForm1.StrRecordingTime + " " + (uren > 0 ? uren + " h " : "") + minuten + " min " + seconds + " sec";
 
 			AForm1.ViewDone = true;
 		}

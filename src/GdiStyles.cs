@@ -9,11 +9,4 @@ namespace Aud
 		PS_DASH = 1,
 		PS_DOT = 2
 	}
-
-	/// <summary>
-	/// The brush style that the CreateSolidBrush declarations name.
-	/// </summary>
-	public enum BrushStyles
-	{
-	}
 }

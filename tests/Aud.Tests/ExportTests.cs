@@ -40,6 +40,9 @@ namespace Aud.Tests
 				Color cross = bitmap.GetPixel(1067 + 10, 825 + 10);
 				Assert.True(cross.R < 80 && cross.G < 80 && cross.B < 80, "cross: " + cross);
 			}
+			// The totals the table writes back: a count sums both ears, a rate is their mean.
+			Assert.Equal(30 + 33, AForm1.ReactionTot);
+			Assert.Equal((25 + 28) / 2, AForm1.TrialsPerToneTot);
 		}
 
 		[Fact]
@@ -54,10 +57,41 @@ namespace Aud.Tests
 			Assert.Equal("Peeters_Annademo.pdf", Helpers.Find<TextBox>(pdf, "textBox1").Text);
 			Assert.Equal(2, AForm1.PDFIndex);
 
+			// The image form opens on the scheme chosen last.
 			AImageForm image = Helpers.Open<AImageForm>(view, "ImgButton");
 			Helpers.Find<RadioButton>(image, "RbJPG").Checked = true;
-			Assert.Equal("demo.jpg", Helpers.Find<TextBox>(image, "FileNameTextBox").Text);
+			Assert.Equal("Peeters_Annademo.jpg", Helpers.Find<TextBox>(image, "FileNameTextBox").Text);
 			Assert.Equal(1, AForm1.ImgType);
+			Assert.Equal(2, AForm1.PDFIndex);
+
+			// An upper-case extension is swapped too, so the PDF never takes the audiogram's name.
+			AForm1.AudFileName = Path.Combine(Helpers.Dir, "DEMO.ADF");
+			AForm1.PDFIndex = 0;
+			pdf = Helpers.Open<APDFForm>(view, "PdfButton");
+			Assert.Equal("DEMO.pdf", Helpers.Find<TextBox>(pdf, "textBox1").Text);
+		}
+
+		[Fact]
+		public void PreviewsStayWhenTheirPictureBoxRepaintsItself()
+		{
+			AViewForm view = Helpers.OpenView();
+			foreach (Form form in new Form[] { Helpers.Open<APDFForm>(view, "PdfButton"), Helpers.Open<APrintForm>(view, "PrintButton"), Helpers.Open<AImageForm>(view, "ImgButton") })
+			{
+				PictureBox preview = Helpers.Find<PictureBox>(form, "pictureBox1");
+				using (Bitmap shown = new Bitmap(preview.Width, preview.Height))
+				{
+					preview.DrawToBitmap(shown, new Rectangle(0, 0, shown.Width, shown.Height));
+					int grid = 0;
+					for (int x = 0; x < shown.Width; x++)
+						for (int y = 0; y < shown.Height; y++)
+						{
+							Color c = shown.GetPixel(x, y);
+							if (c.G > 200 && c.R < 80 && c.B < 80)
+								grid++;
+						}
+					Assert.True(grid > 100, form.Name + ": grid pixels " + grid);
+				}
+			}
 		}
 
 		[Fact]
@@ -66,6 +100,33 @@ namespace Aud.Tests
 			AViewForm view = Helpers.OpenView();
 			APDFForm pdf = Helpers.Open<APDFForm>(view, "PdfButton");
 			Helpers.Find<TextBox>(pdf, "textBox2").Text = "secret";
+			// A name in a missing folder is reported, and the form stays for another name.
+			TextBox name = Helpers.Find<TextBox>(pdf, "textBox1");
+			name.Text = Path.Combine("nosuch", "demo.pdf");
+			string message = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is AViewForm) && !(f is APDFForm));
+				if (box == null)
+					return;
+				message = box.Text;
+				box.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+			};
+			timer.Start();
+			try
+			{
+				Helpers.Find<Button>(pdf, "StartButton").PerformClick();
+			}
+			finally
+			{
+				timer.Dispose();
+			}
+			Assert.Contains("nosuch", message);
+			Assert.False(pdf.IsDisposed);
+			Assert.Equal(Cursors.Default, pdf.Cursor);
+
+			name.Text = "demo.pdf";
 			try
 			{
 				Helpers.Find<Button>(pdf, "StartButton").PerformClick();
@@ -85,6 +146,8 @@ namespace Aud.Tests
 			Assert.Contains("14/03/1956", text);
 			Assert.Contains("Mild hearing loss in the high tones on both ears.", text);
 			Assert.Contains("Tests / Frequency", text);
+			Helpers.Run("pdftotext", "-opw owner " + file + " -", out exitCode);
+			Assert.NotEqual(0, exitCode);
 		}
 	}
 }
