@@ -788,7 +788,7 @@ namespace Aud {
                 Mr = (AForm1.TotalTime - Hr * 60 * 60 * 1000) / 60000;
                 Sr = (AForm1.TotalTime - (Hr * 60 * 60 * 1000 + Mr * 60 * 1000)) / 1000;
                 string StrTime = (Hr > 0 ? Hr.ToString() + " h " : "") + Mr.ToString() + " min " + Sr.ToString() + " sec";
-                TextOut(hdc, xImg * 13 / 40, Bovenrand * 8, StrTime.ToString(), StrTime.Length);
+                TextOut(hdc, xImg * 13 / 40, Bovenrand * 8, StrTime, StrTime.Length);
             }
             string Text9;
             string Text10;
@@ -868,8 +868,7 @@ namespace Aud {
 
             DeleteObject(hFontOriginal);
             DeleteObject(hFont);
-            int Black;
-            Black = 0;
+            int Black = 0;
             // COLORREF is 0x00BBGGRR, so 255 is pure red for the right-ear line.
             IntPtr hPen1 = CreatePen(PenStyles.PS_SOLID, AForm1.ImgSignalThickness, 255);
             SelectObject(hdc, hPen1);
@@ -1342,8 +1341,7 @@ namespace Aud {
             if (pictureBox1.Image == null)
                 pictureBox1.Image = new Bitmap(panel1.Width, panel1.Height);
             Graphics Graphic = Graphics.FromImage(pictureBox1.Image);
-            Color Kleur = default(Color);
-            Kleur = Color.White;
+            Color Kleur = Color.White;
             SolidBrush SolidBrush = new SolidBrush(Kleur);
             Rectangle rect1 = new Rectangle(0, 0, panel1.Width, panel1.Height);
             Graphic.FillRectangle(SolidBrush, rect1);
@@ -1377,8 +1375,6 @@ namespace Aud {
                 rnd[x] = random.Next(3);
                 x++;
             }
-            Color Lowest = Color.Red;
-            Pen LeftPen = new Pen(Lowest, AForm1.ImgSignalThickness);
             Pen LPen = new Pen(Color.Red, AForm1.ImgSignalThickness);
             Pen pen = new Pen(Color.Black, AForm1.ImgEllipseThickness);
             x = 0;
@@ -1403,7 +1399,6 @@ namespace Aud {
                 x++;
             }
             LowestPen.Dispose();
-            LeftPen.Dispose();
             LPen.Dispose();
             pen.Dispose();
             Graphic.Dispose();

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Xml.Serialization;
 using dbAutoTrack.PDFWriter;
 using dbAutoTrack.PDFWriter.Graphics;
 
@@ -342,7 +341,7 @@ namespace Aud {
 				iSec=(AForm1.TotalTime-(iUur*60*60*1000+(iMin*60*1000)))/1000;
 				
 				string S=(iUur>0?iUur.ToString()+" h ":"")+iMin.ToString()+" min "+iSec.ToString()+" sec";
-				pf.DrawString(dX/3,dY*9/48,S.ToString(),fo14,36);			
+				pf.DrawString(dX/3,dY*9/48,S,fo14,36);			
 			}
 
 			pf.DrawString(dX*2/9,dY*35/160,AForm1.S290,fo14,40);
@@ -594,7 +593,6 @@ namespace Aud {
 			float Sthickness=AForm1.PDFSignalThickness;
 			RGBColor re=new RGBColor(Color.Red);
 			RGBColor st=new RGBColor(Color.FromArgb(0,0,0));
-			RGBColor w=new RGBColor(Color.FromArgb(255,255,255));
 			int first=0;
 			int x;
 			// Scans indexes 0 to 12 for the first entry in range. The later loops read up to index
@@ -686,13 +684,13 @@ namespace Aud {
 			sec.Encryption=Encryption.Enhanced;
 			// A new random owner password for each file, so that no known password opens it.
 			sec.OwnerPassword=Guid.NewGuid().ToString("N");
-			sec.UserPassword=textBox2.Text.ToString().Trim();
+			sec.UserPassword=textBox2.Text.Trim();
 			sec.AllowCopy=true;
 			sec.AllowEdit=true;
 			sec.AllowPrint=true;
 			doc.SecurityManager=sec;
 			Printen50(doc, 3);
-			filenameDos=textBox1.Text.ToString();
+			filenameDos=textBox1.Text;
 			// A bare name from textBox1 resolves against the current working directory.
 			// FileMode.Create overwrites an existing file. A file that cannot be written is
 			// reported, and the form stays open for another name.
@@ -774,7 +772,7 @@ namespace Aud {
 		}
 		
 		private void DefaultButton_Click(object sender, EventArgs e) {
-			if(MessageBox.Show((string)AForm1.StrResetDefault,"Reset ?",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes) {
+			if(MessageBox.Show(AForm1.StrResetDefault,"Reset ?",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes) {
 				// Defaults apply only after Yes; the repaint below runs either way.
 				AForm1.PDFSignalThickness=8;
 				AForm1.PDFGridColor=0x00FF00;
@@ -842,20 +840,15 @@ namespace Aud {
 			if(old!=null) old.Dispose();
 			Graphics g=Graphics.FromImage(pictureBox1.Image);
 			//achtergrond
-			Color col;
-			col=default(Color);
-			col=panel1.BackColor;
+			Color col=panel1.BackColor;
 			SolidBrush solidBrush1=new SolidBrush(col);
 			Rectangle rect1=new Rectangle(0,0,panel1.Width,panel1.Height);
 			g.FillRectangle(solidBrush1,rect1);
 			solidBrush1.Dispose();
 
 			//net
-			Color kleurNet=Color.Red;
-			Pen pen1=new Pen(kleurNet,AForm1.PDFSignalThickness);
-			kleurNet=AFuncties.kleur(AForm1.PDFGridColor);
-			pen1.Dispose();
-			pen1=new Pen(kleurNet,AForm1.PDFGridThickness);
+			Color kleurNet=AFuncties.kleur(AForm1.PDFGridColor);
+			Pen pen1=new Pen(kleurNet,AForm1.PDFGridThickness);
 			// On the 402 × 258 panel, the three horizontal lines fall at y 43, 128 and 213.
 			for(x=0;x<3;x++)g.DrawLine(pen1,0,(panel1.Height/6)+(panel1.Height-2)*x/3,panel1.Width,(panel1.Height/6)+(panel1.Height-2)*x/3);
 			for(x=0;x<9;x++)g.DrawLine(pen1,(panel1.Width/10)+panel1.Width*x/9,0,(panel1.Width/10)+panel1.Width*x/9,panel1.Height);

@@ -70,14 +70,14 @@ namespace Aud
 
             private void Printen(Object sender, PrintPageEventArgs e)
                 {
-                int pageX, pageY, x, y, test, y1;
+                int pageX, pageY, y, test, y1;
                 Graphics g = e.Graphics;
                 // Bounds are in hundredths of an inch (850 × 1100 for Letter). Every position
                 // below is a fraction of these, so the layout scales with the paper size.
                 pageX = e.PageSettings.Bounds.Width; 
                 pageY = e.PageSettings.Bounds.Height;
 
-                x = pageX / 60; y = pageY / 42;
+                y = pageY / 42;
                 int xMarge = 20;
 
                 int totLeft = 0, totRight = 0, testLeft = 0, testRight = 0, k;
@@ -260,7 +260,6 @@ namespace Aud
                  int yOff = yPage * 34 / 160, y = yPage * 14 / 42;
 
                  int lentehz=100;
-                 int yNul = yPage * 62 / 160;
 
                  freq=125; i=1;
                  // Runs for 125, 250 … 8000 Hz, seven lines per half; the next doubling, 16000,
@@ -608,8 +607,7 @@ namespace Aud
                  if (old != null) old.Dispose();
                  Graphics g = Graphics.FromImage(pictureBox1.Image);
 
-                 Color setColor = new Color();
-                 setColor = panel1.BackColor;
+                 Color setColor = panel1.BackColor;
                  SolidBrush myBrush = new SolidBrush(setColor);
                  Rectangle rect = new Rectangle(0, 0, panel1.Width, panel1.Height);
                  g.FillRectangle(myBrush, rect); myBrush.Dispose();
@@ -638,8 +636,6 @@ namespace Aud
                       randint[i] = rand.Next(3);
                      }
 
-                 gridColor=Color.Red;
-                 Pen mySigPen0 = new Pen(gridColor, AForm1.PrintSignalThickness);
                  Pen mySigPen = new Pen(Color.Red, AForm1.PrintSignalThickness);
                  Pen myEllipsePen=new Pen(Color.Black,AForm1.PrintEllipseThickness);
 
@@ -662,7 +658,7 @@ namespace Aud
                       g.DrawLine(myEllipsePen, panel1.Width / 10 - AForm1.PrintEllipse / 2 + panel1.Width * i / 9, panel1.Height / 6 + AForm1.PrintEllipse / 2 + panel1.Height * randint[i] / 3, panel1.Width / 10 + AForm1.PrintEllipse / 2 + panel1.Width * i / 9, panel1.Height / 6 - AForm1.PrintEllipse / 2 + panel1.Height * randint[i] / 3);
                      }
 
-                 myPen.Dispose(); mySigPen0.Dispose(); mySigPen.Dispose(); myEllipsePen.Dispose();
+                 myPen.Dispose(); mySigPen.Dispose(); myEllipsePen.Dispose();
                  g.Dispose();
                 }
         }

@@ -25,9 +25,6 @@ namespace Aud
 			this.CancelButton.Text = AForm1.StrCancel;
 			this.QuitButton.Text = AForm1.S70;
 
-
-			int Bw = panel2.Width / 4;
-
 			this.Top = -80;
 			this.Left = -20;
 			this.Width = (Screen.PrimaryScreen.WorkingArea.Width - 20);
@@ -55,10 +52,6 @@ namespace Aud
 			panel2.Height = panel1.Height;
 			panel2.Width = (this.Width - panel1.Width - 7);
 
-			string teller = AForm1.SignalThickness.ToString();
-			int BTekstSmall = Screen.PrimaryScreen.WorkingArea.Width / 3;
-			int BTekstBig = (Screen.PrimaryScreen.WorkingArea.Height * 6) / 16;
-			int BTekst = Screen.PrimaryScreen.WorkingArea.Height / 6;
 			// stap is one twentieth of the data panel height. Every row below is placed at a
 			// multiple of it, from the name at 1 to LabelDr at 19. A panel 884 high gives rows 44
 			// pixels apart.
@@ -500,16 +493,16 @@ namespace Aud
 				outp.WriteLine("");
 				outp.WriteLine("Conclusion");
 				// Up to five conclusion lines are written, each trimmed.
-				if (ProtocolTextBox.Lines.Length > (0))
-					outp.WriteLine(ProtocolTextBox.Lines[0].ToString().Trim());
-				if (ProtocolTextBox.Lines.Length > (1))
-					outp.WriteLine(ProtocolTextBox.Lines[1].ToString().Trim());
-				if (ProtocolTextBox.Lines.Length > (2))
-					outp.WriteLine(ProtocolTextBox.Lines[2].ToString().Trim());
-				if (ProtocolTextBox.Lines.Length > (3))
-					outp.WriteLine(ProtocolTextBox.Lines[3].ToString().Trim());
-				if (ProtocolTextBox.Lines.Length > (4))
-					outp.WriteLine(ProtocolTextBox.Lines[4].ToString().Trim());
+				if (ProtocolTextBox.Lines.Length > 0)
+					outp.WriteLine(ProtocolTextBox.Lines[0].Trim());
+				if (ProtocolTextBox.Lines.Length > 1)
+					outp.WriteLine(ProtocolTextBox.Lines[1].Trim());
+				if (ProtocolTextBox.Lines.Length > 2)
+					outp.WriteLine(ProtocolTextBox.Lines[2].Trim());
+				if (ProtocolTextBox.Lines.Length > 3)
+					outp.WriteLine(ProtocolTextBox.Lines[3].Trim());
+				if (ProtocolTextBox.Lines.Length > 4)
+					outp.WriteLine(ProtocolTextBox.Lines[4].Trim());
 				outp.WriteLine("");
 				outp.WriteLine(AForm1.SG15);
 				outp.Close();
@@ -518,8 +511,8 @@ namespace Aud
 			{
 				// The finally disposes the writer even if a write throws. Disposing after Close
 				// does nothing more.
-				if (!(outp == null))
-					((System.IDisposable)outp).Dispose();
+				if (outp != null)
+					outp.Dispose();
 			}
 			outp = new StreamWriter("Protocol.xml");
 			try
@@ -603,24 +596,24 @@ namespace Aud
 				outp.WriteLine("</Left_ear>");
 				outp.WriteLine("</PROTOCOL>");
 				outp.WriteLine("<CONCLUSION>");
-				if (ProtocolTextBox.Lines.Length > (0))
-					outp.WriteLine("<Line1>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[0].ToString().Trim()) + "</Line1>");
-				if (ProtocolTextBox.Lines.Length > (1))
-					outp.WriteLine("<Line2>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[1].ToString().Trim()) + "</Line2>");
-				if (ProtocolTextBox.Lines.Length > (2))
-					outp.WriteLine("<Line3>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[2].ToString().Trim()) + "</Line3>");
-				if (ProtocolTextBox.Lines.Length > (3))
-					outp.WriteLine("<Line4>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[3].ToString().Trim()) + "</Line4>");
-				if (ProtocolTextBox.Lines.Length > (4))
-					outp.WriteLine("<Line5>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[4].ToString().Trim()) + "</Line5>");
+				if (ProtocolTextBox.Lines.Length > 0)
+					outp.WriteLine("<Line1>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[0].Trim()) + "</Line1>");
+				if (ProtocolTextBox.Lines.Length > 1)
+					outp.WriteLine("<Line2>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[1].Trim()) + "</Line2>");
+				if (ProtocolTextBox.Lines.Length > 2)
+					outp.WriteLine("<Line3>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[2].Trim()) + "</Line3>");
+				if (ProtocolTextBox.Lines.Length > 3)
+					outp.WriteLine("<Line4>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[3].Trim()) + "</Line4>");
+				if (ProtocolTextBox.Lines.Length > 4)
+					outp.WriteLine("<Line5>" + System.Security.SecurityElement.Escape(ProtocolTextBox.Lines[4].Trim()) + "</Line5>");
 				outp.WriteLine("</CONCLUSION>");
 				outp.WriteLine("</PROTOCOL_Aud>");
 				outp.Close();
 			}
 			finally
 			{
-				if (!(outp == null))
-					((System.IDisposable)outp).Dispose();
+				if (outp != null)
+					outp.Dispose();
 			}
 			// Clearing ViewDone makes the next opening reload the fields from AForm1 in
 			// AViewForm_Paint.
@@ -657,18 +650,18 @@ namespace Aud
 			string teller6 = "";
 			// Missing lines become empty strings, so a shorter conclusion clears the stored lines
 			// beyond it. At most six lines are kept.
-			if (ProtocolTextBox.Lines.Length > (0))
-				teller1 = ProtocolTextBox.Lines[0].ToString();
-			if (ProtocolTextBox.Lines.Length > (1))
-				teller2 = ProtocolTextBox.Lines[1].ToString();
-			if (ProtocolTextBox.Lines.Length > (2))
-				teller3 = ProtocolTextBox.Lines[2].ToString();
-			if (ProtocolTextBox.Lines.Length > (3))
-				teller4 = ProtocolTextBox.Lines[3].ToString();
-			if (ProtocolTextBox.Lines.Length > (4))
-				teller5 = ProtocolTextBox.Lines[4].ToString();
-			if (ProtocolTextBox.Lines.Length > (5))
-				teller6 = ProtocolTextBox.Lines[5].ToString();
+			if (ProtocolTextBox.Lines.Length > 0)
+				teller1 = ProtocolTextBox.Lines[0];
+			if (ProtocolTextBox.Lines.Length > 1)
+				teller2 = ProtocolTextBox.Lines[1];
+			if (ProtocolTextBox.Lines.Length > 2)
+				teller3 = ProtocolTextBox.Lines[2];
+			if (ProtocolTextBox.Lines.Length > 3)
+				teller4 = ProtocolTextBox.Lines[3];
+			if (ProtocolTextBox.Lines.Length > 4)
+				teller5 = ProtocolTextBox.Lines[4];
+			if (ProtocolTextBox.Lines.Length > 5)
+				teller6 = ProtocolTextBox.Lines[5];
 
 			// Each TAAL value from 1 to 5 has its own set of six stored lines. Any other value
 			// stores no conclusion.
@@ -963,7 +956,7 @@ namespace Aud
 
 				for (i = cc; i <= 13; i++)
 				{
-					if (AForm1.LL[i] > 0 & AForm1.LL[i] < (1225))
+					if (AForm1.LL[i] > 0 & AForm1.LL[i] < 1225)
 						LineTo(myDC, panel1.Width / 2 + i * panel1.Width / 28, AForm1.LL[i] * panel1.Height / H);
 				}
 				DeleteObject(hPen);
@@ -979,7 +972,7 @@ namespace Aud
 				i = 0;
 				while (i <= 13)
 				{
-					if (AForm1.RL[i] > 0 & AForm1.RL[i] < (1255))
+					if (AForm1.RL[i] > 0 & AForm1.RL[i] < 1255)
 						Ellipse(myDC, panel1.Width * i / 28 - AForm1.Ellipse, panel1.Height * AForm1.RL[i] / H - AForm1.Ellipse, panel1.Width * i / 28 + AForm1.Ellipse, panel1.Height * AForm1.RL[i] / H + AForm1.Ellipse);
 					i = i + 1;
 				}
@@ -988,7 +981,7 @@ namespace Aud
 
 				while (i <= 13)
 				{
-					if (AForm1.LL[i] > 0 & AForm1.LL[i] < (1225))
+					if (AForm1.LL[i] > 0 & AForm1.LL[i] < 1225)
 					{
 						MoveToEx(myDC, panel1.Width / 2 + panel1.Width * i / 28 - AForm1.Ellipse, panel1.Height * AForm1.LL[i] / H - AForm1.Ellipse, IntPtr.Zero);
 						LineTo(myDC, panel1.Width / 2 + panel1.Width * i / 28 + AForm1.Ellipse, panel1.Height * AForm1.LL[i] / H + AForm1.Ellipse);
@@ -1034,7 +1027,7 @@ namespace Aud
 					MoveToEx(myDC, panel1.Width / 2 + i * panel1.Width / 28, AForm1.LLOLD[cc] * panel1.Height / H, IntPtr.Zero);
 					for (i = cc; i <= 13; i++)
 					{
-						if (AForm1.LLOLD[i] > 0 & AForm1.LLOLD[i] < (1255))
+						if (AForm1.LLOLD[i] > 0 & AForm1.LLOLD[i] < 1255)
 							LineTo(myDC, panel1.Width / 2 + i * panel1.Width / 28, AForm1.LLOLD[i] * panel1.Height / H);
 					}
 					DeleteObject(hPen);
@@ -1055,9 +1048,7 @@ namespace Aud
 		{
 			ProtocolTextBox.Clear();
 			System.DateTime DatVan = System.DateTime.Now;
-			{
-				ProtocolTextBox.AppendText(DatVan.ToString());
-			}
+			ProtocolTextBox.AppendText(DatVan.ToString());
 		}
 
 		private void SignalColor1_Click(System.Object sender, System.EventArgs e)
@@ -1193,8 +1184,7 @@ namespace Aud
 
 		private void ProtocolTextBox_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			System.DateTime dt = new System.DateTime();
-			dt = System.DateTime.Now;
+			System.DateTime dt = System.DateTime.Now;
 			ProtocolTextBox.AppendText(dt.ToString() + "\n");
 		}
 
@@ -1210,7 +1200,7 @@ namespace Aud
 
 			// Warns on every change while the box holds more than six lines; the text is not cut.
 			// TAAL 1 and 4 get a translated warning, and other values get the English one.
-			if (ProtocolTextBox.Lines.GetLength(0) > (6))
+			if (ProtocolTextBox.Lines.Length > 6)
 				MessageBox.Show(warning);
 		}
 
@@ -1263,7 +1253,7 @@ namespace Aud
 
 			// The colour is rebuilt from R, G and B with full alpha, because Color.FromArgb on the
 			// stored 24-bit value gives alpha 0.
-			Color color1 = Color.FromArgb((int)(Color.FromArgb(AForm1.IconColor).R), (int)(Color.FromArgb(AForm1.IconColor).G), (int)(Color.FromArgb(AForm1.IconColor).B));
+			Color color1 = Color.FromArgb(Color.FromArgb(AForm1.IconColor).R, Color.FromArgb(AForm1.IconColor).G, Color.FromArgb(AForm1.IconColor).B);
 			this.SettingsButton.BackColor = color1;
 			this.PreviousButton.BackColor = color1;
 			this.PrintButton.BackColor = color1;
@@ -1410,77 +1400,77 @@ namespace Aud
 			ProtocolTextBox.Clear();
 			if (AForm1.TAAL == 1)
 			{
-				if (AForm1.SG9.Length > (0))
+				if (AForm1.SG9.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.SG9.Trim() + "\n");
-				if (AForm1.SG10.Length > (0))
+				if (AForm1.SG10.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.SG10.Trim() + "\n");
-				if (AForm1.SG11.Length > (0))
+				if (AForm1.SG11.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.SG11.Trim() + "\n");
-				if (AForm1.SG12.Length > (0))
+				if (AForm1.SG12.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.SG12.Trim() + "\n");
-				if (AForm1.SG13.Length > (0))
+				if (AForm1.SG13.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.SG13.Trim() + "\n");
-				if (AForm1.SG14.Length > (0))
+				if (AForm1.SG14.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.SG14.Trim());
 			}
 			if (AForm1.TAAL == 2)
 			{
-				if (AForm1.DG9.Length > (0))
+				if (AForm1.DG9.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.DG9.Trim() + "\n");
-				if (AForm1.DG10.Length > (0))
+				if (AForm1.DG10.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.DG10.Trim() + "\n");
-				if (AForm1.DG11.Length > (0))
+				if (AForm1.DG11.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.DG11.Trim() + "\n");
-				if (AForm1.DG12.Length > (0))
+				if (AForm1.DG12.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.DG12.Trim() + "\n");
-				if (AForm1.DG13.Length > (0))
+				if (AForm1.DG13.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.DG13.Trim() + "\n");
-				if (AForm1.DG14.Length > (0))
+				if (AForm1.DG14.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.DG14.Trim());
 			}
 			if (AForm1.TAAL == 3)
 			{
-				if (AForm1.EG9.Length > (0))
+				if (AForm1.EG9.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.EG9.Trim() + "\n");
-				if (AForm1.EG10.Length > (0))
+				if (AForm1.EG10.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.EG10.Trim() + "\n");
-				if (AForm1.EG11.Length > (0))
+				if (AForm1.EG11.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.EG11.Trim() + "\n");
-				if (AForm1.EG12.Length > (0))
+				if (AForm1.EG12.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.EG12.Trim() + "\n");
-				if (AForm1.EG13.Length > (0))
+				if (AForm1.EG13.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.EG13.Trim() + "\n");
-				if (AForm1.EG14.Length > (0))
+				if (AForm1.EG14.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.EG14.Trim());
 			}
 			if (AForm1.TAAL == 4)
 			{
-				if (AForm1.FG9.Length > (0))
+				if (AForm1.FG9.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.FG9.Trim() + "\n");
-				if (AForm1.FG10.Length > (0))
+				if (AForm1.FG10.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.FG10.Trim() + "\n");
-				if (AForm1.FG11.Length > (0))
+				if (AForm1.FG11.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.FG11.Trim() + "\n");
-				if (AForm1.FG12.Length > (0))
+				if (AForm1.FG12.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.FG12.Trim() + "\n");
-				if (AForm1.FG13.Length > (0))
+				if (AForm1.FG13.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.FG13.Trim() + "\n");
-				if (AForm1.FG14.Length > (0))
+				if (AForm1.FG14.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.FG14.Trim());
 			}
 			if (AForm1.TAAL == 5)
 			{
-				if (AForm1.ESG9.Length > (0))
+				if (AForm1.ESG9.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.ESG9.Trim() + "\n");
-				if (AForm1.ESG10.Length > (0))
+				if (AForm1.ESG10.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.ESG10.Trim() + "\n");
-				if (AForm1.ESG11.Length > (0))
+				if (AForm1.ESG11.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.ESG11.Trim() + "\n");
-				if (AForm1.ESG12.Length > (0))
+				if (AForm1.ESG12.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.ESG12.Trim() + "\n");
-				if (AForm1.ESG13.Length > (0))
+				if (AForm1.ESG13.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.ESG13.Trim() + "\n");
-				if (AForm1.ESG14.Length > (0))
+				if (AForm1.ESG14.Length > 0)
 					ProtocolTextBox.AppendText(AForm1.ESG14.Trim());
 			}
 			// Previous is reset only on the first paint, so the overlay toggle survives later
