@@ -740,10 +740,10 @@ namespace Aud {
             IntPtr hFontOriginal;
             IntPtr hFontTime;
             IntPtr hFontLarge;
-            hFont = CreateFont(50, 22, 0, 0, FW_HEAVY, 0, 0, 0, 0, 0, 0, 0, FF_SWISS, "");
+            hFont = CreateFont(50, 22, 0, 0, FW_HEAVY, 0, 0, 0, ANSI_CHARSET, OUT_DEFAULT_PRECIS, CLIP_DEFAULT_PRECIS, DEFAULT_QUALITY, FF_SWISS, "");
             // CreateFont weights run from 0 to 1000; 1000 and 900 are the heaviest.
-            hFontTime = CreateFont(54, 27, 0, 0, 1000, 0, 0, 0, 0, 0, 0, 0, FF_SWISS, "");
-            hFontLarge = CreateFont(80, 40, 0, 0, 900, 0, 0, 0, 0, 0, 0, 0, FF_SWISS, "");
+            hFontTime = CreateFont(54, 27, 0, 0, 1000, 0, 0, 0, ANSI_CHARSET, OUT_DEFAULT_PRECIS, CLIP_DEFAULT_PRECIS, DEFAULT_QUALITY, FF_SWISS, "");
+            hFontLarge = CreateFont(80, 40, 0, 0, FW_HEAVY, 0, 0, 0, ANSI_CHARSET, OUT_DEFAULT_PRECIS, CLIP_DEFAULT_PRECIS, DEFAULT_QUALITY, FF_SWISS, "");
 
             SetTextColor(hdc, 0);
             hFontOriginal = SelectObject(hdc, hFontLarge);
@@ -969,7 +969,7 @@ namespace Aud {
 
             IntPtr hFont;
             IntPtr hFontOriginal;
-            hFont = CreateFont(30, 15, 0, 0, FW_HEAVY, 0, 0, 0, 0, 0, 0, 0, FF_SWISS, "");
+            hFont = CreateFont(30, 15, 0, 0, FW_HEAVY, 0, 0, 0, ANSI_CHARSET, OUT_DEFAULT_PRECIS, CLIP_DEFAULT_PRECIS, DEFAULT_QUALITY, FF_SWISS, "");
             SetTextColor(hdc, 0);
             hFontOriginal = SelectObject(hdc, hFont);
             y1 = yPage * 9 / 40;
@@ -1097,7 +1097,7 @@ namespace Aud {
 
 
             IntPtr hFont;
-            hFont = CreateFont(30, 15, 0, 0, FW_HEAVY, 0, 0, 0, 0, 0, 0, 0, FF_SWISS, "");
+            hFont = CreateFont(30, 15, 0, 0, FW_HEAVY, 0, 0, 0, ANSI_CHARSET, OUT_DEFAULT_PRECIS, CLIP_DEFAULT_PRECIS, DEFAULT_QUALITY, FF_SWISS, "");
             SetTextColor(hdc, 0);
             // Middelen
             y = yPage * 31 / Regels;
