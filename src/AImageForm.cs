@@ -193,8 +193,8 @@ namespace Aud {
                 case (1):
                     // string.Replace is case-sensitive, so only the all-upper and all-lower
                     // extensions are swapped. A mixed-case extension is left as it is.
-                    Help = Help.Replace(".AUD", ".png");
-                    Help = Help.Replace(".aud", ".png");
+                    Help = Help.Replace(".ADF", ".png");
+                    Help = Help.Replace(".adf", ".png");
                     Help1 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + ".png";
                     Help2 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + Help;
                     // A '/' in the patient fields would act as a directory separator once the name
@@ -202,27 +202,27 @@ namespace Aud {
                     Help2 = Help2.Replace("/", "_");
                     break;
                 case (2):
-                    Help = Help.Replace(".AUD", ".jpg");
-                    Help = Help.Replace(".aud", ".jpg");
+                    Help = Help.Replace(".ADF", ".jpg");
+                    Help = Help.Replace(".adf", ".jpg");
                     Help1 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + ".jpg";
                     Help2 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + Help;
                     Help2 = Help2.Replace("/", "_");
                     break;
                 case (3):
-                    Help = Help.Replace(".F12", ".bmp");
-                    Help = Help.Replace(".f12", ".bmp");
+                    Help = Help.Replace(".ADF", ".bmp");
+                    Help = Help.Replace(".adf", ".bmp");
                     Help1 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + ".bmp";
                     Help2 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + Help;
                     Help2 = Help2.Replace("/", "_"); break;
                 case (4):
-                    Help = Help.Replace(".F12", ".tiff");
-                    Help = Help.Replace(".f12", ".tiff");
+                    Help = Help.Replace(".ADF", ".tiff");
+                    Help = Help.Replace(".adf", ".tiff");
                     Help1 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + ".tiff";
                     Help2 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + Help;
                     Help2 = Help2.Replace("/", "_");
                     break;
                 case (5):
-                    Help = Help.Replace(".F12", ".gif").Replace(".f12", ".gif");
+                    Help = Help.Replace(".ADF", ".gif").Replace(".adf", ".gif");
                     Help1 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + ".gif";
                     Help2 = AForm1.PatientName.Trim() + "_" + AForm1.PatientFirstName.Trim() + Help;
                     Help2 = Help2.Replace("/", "_");
