@@ -115,7 +115,7 @@ namespace Aud {
         /// </summary>
         private Bitmap VirtualBitmap = new Bitmap(2000, 3000);
         /// <summary>
-        /// Chosen output format: 1 PNG, 2 JPG, 3 BMP, 4 TIFF, 5 GIF. RbJPG_CheckedChanged keeps it
+        /// Chosen output format: 1 PNG, 2 JPG, 3 BMP, 4 TIFF, 5 GIF. ImageType_CheckedChanged keeps it
         /// equal to AForm1.ImgType + 1.
         /// </summary>
         private int Extension = 1;
@@ -187,8 +187,8 @@ namespace Aud {
             Help = "";
             Help1 = "";
             String Help2 = "";
-            FileInfo DirectorySize = new FileInfo(AForm1.AudFileName);
-            Help = DirectorySize.Name;
+            FileInfo AudFile = new FileInfo(AForm1.AudFileName);
+            Help = AudFile.Name;
             switch (Extension) {
                 case (1):
                     // string.Replace is case-sensitive, so only the all-upper and all-lower
@@ -258,7 +258,7 @@ namespace Aud {
             TypeComboBox.Items.Add(AForm1.S842);
             // Items.Clear() reset the selection to -1, so this assignment always raises
             // SelectedIndexChanged. That handler rebuilds FileNameTextBox through
-            // RbJPG_CheckedChanged and replaces the name built above.
+            // ImageType_CheckedChanged and replaces the name built above.
             TypeComboBox.SelectedIndex = AForm1.PDFIndex;
             // -1 means nothing is selected. The next line indexes Items with SelectedIndex, so it
             // must be 0..2 by then.
@@ -445,7 +445,7 @@ namespace Aud {
             this.RbGIF.TabIndex = 4;
             this.RbGIF.Text = "GIF";
             this.RbGIF.UseVisualStyleBackColor = true;
-            this.RbGIF.CheckedChanged += new System.EventHandler(this.RbJPG_CheckedChanged);
+            this.RbGIF.CheckedChanged += new System.EventHandler(this.ImageType_CheckedChanged);
             // 
             // RbTIFF
             // 
@@ -457,7 +457,7 @@ namespace Aud {
             this.RbTIFF.TabIndex = 3;
             this.RbTIFF.Text = "TIFF";
             this.RbTIFF.UseVisualStyleBackColor = true;
-            this.RbTIFF.CheckedChanged += new System.EventHandler(this.RbJPG_CheckedChanged);
+            this.RbTIFF.CheckedChanged += new System.EventHandler(this.ImageType_CheckedChanged);
             // 
             // RbBMP
             // 
@@ -469,7 +469,7 @@ namespace Aud {
             this.RbBMP.TabIndex = 2;
             this.RbBMP.Text = "BMP";
             this.RbBMP.UseVisualStyleBackColor = true;
-            this.RbBMP.CheckedChanged += new System.EventHandler(this.RbJPG_CheckedChanged);
+            this.RbBMP.CheckedChanged += new System.EventHandler(this.ImageType_CheckedChanged);
             // 
             // RbJPG
             // 
@@ -481,7 +481,7 @@ namespace Aud {
             this.RbJPG.TabIndex = 1;
             this.RbJPG.Text = "JPG";
             this.RbJPG.UseVisualStyleBackColor = true;
-            this.RbJPG.CheckedChanged += new System.EventHandler(this.RbJPG_CheckedChanged);
+            this.RbJPG.CheckedChanged += new System.EventHandler(this.ImageType_CheckedChanged);
             // 
             // RbPNG
             // 
@@ -495,7 +495,7 @@ namespace Aud {
             this.RbPNG.TabStop = true;
             this.RbPNG.Text = "PNG";
             this.RbPNG.UseVisualStyleBackColor = true;
-            this.RbPNG.CheckedChanged += new System.EventHandler(this.RbJPG_CheckedChanged);
+            this.RbPNG.CheckedChanged += new System.EventHandler(this.ImageType_CheckedChanged);
             // 
             // TypeImageLabel
             // 
@@ -651,42 +651,42 @@ namespace Aud {
             Graphic.ReleaseHdc(HDC);
             Graphic.Dispose();
 
-            String pathPng;
+            String pathImage;
             // The file goes straight into InstallationDir under the user-editable name. Save
             // overwrites an existing file of that name.
-            pathPng = Path.Combine(AForm1.InstallationDir, FileNameTextBox.Text);
+            pathImage = Path.Combine(AForm1.InstallationDir, FileNameTextBox.Text);
             switch (Extension) {
                 case (1):
-                    VirtualBitmap.Save(pathPng, ImageFormat.Png);
+                    VirtualBitmap.Save(pathImage, ImageFormat.Png);
                     break;
                 case (2):
-                    VirtualBitmap.Save(pathPng, ImageFormat.Jpeg);
+                    VirtualBitmap.Save(pathImage, ImageFormat.Jpeg);
                     break;
                 case (3):
-                    VirtualBitmap.Save(pathPng, ImageFormat.Bmp);
+                    VirtualBitmap.Save(pathImage, ImageFormat.Bmp);
                     break;
                 case (4):
-                    VirtualBitmap.Save(pathPng, ImageFormat.Tiff);
+                    VirtualBitmap.Save(pathImage, ImageFormat.Tiff);
                     break;
                 case (5):
-                    VirtualBitmap.Save(pathPng, ImageFormat.Gif);
+                    VirtualBitmap.Save(pathImage, ImageFormat.Gif);
                     break;
                 default:
-                    VirtualBitmap.Save(pathPng, ImageFormat.Png);
+                    VirtualBitmap.Save(pathImage, ImageFormat.Png);
                     break;
             }
 
 
-            FileInfo DirectorySize = new FileInfo(pathPng);
+            FileInfo ImageFile = new FileInfo(pathImage);
             // Integer division rounds down, so 1500 bytes shows as 1 kb and anything under 1024
             // bytes as 0 kb.
-            SizeLabel.Text = "Filesize " + (DirectorySize.Length / 1024).ToString() + " kb";
+            SizeLabel.Text = "Filesize " + (ImageFile.Length / 1024).ToString() + " kb";
             SizeLabel.Visible = true;
 
             if (checkBoxLaunch.Checked)
-                System.Diagnostics.Process.Start(pathPng);
+                System.Diagnostics.Process.Start(pathImage);
             else {
-                ReadyLabel.Text = "File: " + pathPng + " ok.";
+                ReadyLabel.Text = "File: " + pathImage + " ok.";
                 ReadyLabel.Visible = true;
             }
         }
@@ -1238,7 +1238,7 @@ namespace Aud {
 
         private void TypeComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
             // Rebuilds the file name for the new naming scheme with the current format.
-            RbJPG_CheckedChanged(sender, e);
+            ImageType_CheckedChanged(sender, e);
             AForm1.PDFIndex = TypeComboBox.SelectedIndex;
             TypeComboBox.Text = TypeComboBox.Items[TypeComboBox.SelectedIndex].ToString();
         }
@@ -1257,7 +1257,7 @@ namespace Aud {
         /// all five Checked states rather than from sender, so every run gives the same result for
         /// the same selection.
         /// </summary>
-        private void RbJPG_CheckedChanged(object sender, System.EventArgs e) {
+        private void ImageType_CheckedChanged(object sender, System.EventArgs e) {
             string Help = "";
             string Help1 = "";
             string Help2 = "";
@@ -1274,8 +1274,8 @@ namespace Aud {
                 Extension = 5;
             // Persists the choice as 0..4 so the constructor can restore the matching button.
             AForm1.ImgType = Extension - 1;
-            FileInfo DirectorySize = new FileInfo(AForm1.AudFileName);
-            Help = DirectorySize.Name;
+            FileInfo AudFile = new FileInfo(AForm1.AudFileName);
+            Help = AudFile.Name;
             // Naming schemes by combo index: 0 is the source file name with its extension swapped,
             // 1 is "Name_First.ext", and 2 is "Name_First" followed directly by the swapped source
             // name, e.g. "Name_First" + "exam.png" = "Name_Firstexam.png".

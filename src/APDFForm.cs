@@ -287,7 +287,7 @@ namespace Aud {
 			this.Close();
 		}
 
-		private void Printen50(Document doc, int mode) {
+		private void PrintPDF(Document doc, int mode) {
 			int i;
 			
 			float dX,dY,dY1;
@@ -674,7 +674,7 @@ namespace Aud {
 			Application.DoEvents();
 			progressBar1.Value=0;
 			this.Cursor=System.Windows.Forms.Cursors.WaitCursor;
-			string filenameDos;
+			string filename;
 			Document doc=new Document();
 			doc.Title="Aud.pdf file";
 			doc.Author="Example Vendor";
@@ -689,18 +689,18 @@ namespace Aud {
 			sec.AllowEdit=true;
 			sec.AllowPrint=true;
 			doc.SecurityManager=sec;
-			Printen50(doc, 3);
-			filenameDos=textBox1.Text;
+			PrintPDF(doc, 3);
+			filename=textBox1.Text;
 			// A bare name from textBox1 resolves against the current working directory.
 			// FileMode.Create overwrites an existing file. A file that cannot be written is
 			// reported, and the form stays open for another name.
 			FileStream fs;
 			try {
-				fs=new FileStream(filenameDos, FileMode.Create, FileAccess.Write);
+				fs=new FileStream(filename, FileMode.Create, FileAccess.Write);
 			}
 			catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
 				this.Cursor=System.Windows.Forms.Cursors.Default;
-				MessageBox.Show(ex.Message,filenameDos,MessageBoxButtons.OK,MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message,filename,MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return;
 			}
 			// If Generate throws, the stream is still closed, the exception leaves this method,
@@ -713,7 +713,7 @@ namespace Aud {
 				fs.Close();
 			}
 			// Opens the file with the program Windows associates with its extension.
-			System.Diagnostics.Process.Start(filenameDos);
+			System.Diagnostics.Process.Start(filename);
 			this.Cursor=System.Windows.Forms.Cursors.Default;
 		}
 		

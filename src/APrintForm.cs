@@ -70,7 +70,7 @@ namespace Aud
 
             private void Printen(Object sender, PrintPageEventArgs e)
                 {
-                int pageX, pageY, y, test, y1;
+                int pageX, pageY, y, first, last;
                 Graphics g = e.Graphics;
                 // Bounds are in hundredths of an inch (850 × 1100 for Letter). Every position
                 // below is a fraction of these, so the layout scales with the paper size.
@@ -189,10 +189,10 @@ namespace Aud
                     {
                      if (AForm1.RL[k] > 0 && AForm1.RL[k] < 1255) break;
                     }
-                test = k; if (test == 0) test = 1;
-                // y1 is the index of the last point joined. Each measured point is linked to it,
+                first = k; if (first == 0) first = 1;
+                // last is the index of the last point joined. Each measured point is linked to it,
                 // so a gap of unmeasured indices is bridged by one straight segment.
-                y1 = test;
+                last = first;
 
                 for (k = 1; k < 14; k++)
                     {
@@ -201,8 +201,8 @@ namespace Aud
                          // Index k is drawn at k/28 of the width. Odd k fall on PrintGrid's octave
                          // lines (1 is 125 Hz, 7 is 1000 Hz, 13 is 8000 Hz) and even k fall
                          // between them.
-                         g.DrawLine(myPen, y1 * pageX / 28, y + AForm1.RL[y1] * pageY / uittreding, k * pageX / 28, y + AForm1.RL[k] * pageY / uittreding);
-                         y1 = k;
+                         g.DrawLine(myPen, last * pageX / 28, y + AForm1.RL[last] * pageY / uittreding, k * pageX / 28, y + AForm1.RL[k] * pageY / uittreding);
+                         last = k;
                         }
                     }
 
@@ -220,15 +220,15 @@ namespace Aud
                     {
                      if (AForm1.LL[k] > 0 && AForm1.LL[k] < 1255) break;
                     }
-                test = k; if (test == 0) test = 1;
-                y1 = test;
+                first = k; if (first == 0) first = 1;
+                last = first;
 
                 for (k = 1; k < 14; k++)
                     {
                      if (AForm1.LL[k] > 0 && AForm1.LL[k] < 1255)
                         {
-                         g.DrawLine(myPen, pageX / 2 + y1 * pageX / 28, y + AForm1.LL[y1] * pageY / uittreding, pageX / 2 + k * pageX / 28, y + AForm1.LL[k] * pageY / uittreding);
-                         y1 = k;
+                         g.DrawLine(myPen, pageX / 2 + last * pageX / 28, y + AForm1.LL[last] * pageY / uittreding, pageX / 2 + k * pageX / 28, y + AForm1.LL[k] * pageY / uittreding);
+                         last = k;
                         }
                     }
 

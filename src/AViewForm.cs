@@ -642,70 +642,70 @@ namespace Aud
 			AForm1.PatientSex = SexBox.Text.Trim();
 			AForm1.GlobalAttribuutString = textBox3.Text.Trim();
 
-			string teller1 = "";
-			string teller2 = "";
-			string teller3 = "";
-			string teller4 = "";
-			string teller5 = "";
-			string teller6 = "";
+			string line1 = "";
+			string line2 = "";
+			string line3 = "";
+			string line4 = "";
+			string line5 = "";
+			string line6 = "";
 			// Missing lines become empty strings, so a shorter conclusion clears the stored lines
 			// beyond it. At most six lines are kept.
 			if (ProtocolTextBox.Lines.Length > 0)
-				teller1 = ProtocolTextBox.Lines[0];
+				line1 = ProtocolTextBox.Lines[0];
 			if (ProtocolTextBox.Lines.Length > 1)
-				teller2 = ProtocolTextBox.Lines[1];
+				line2 = ProtocolTextBox.Lines[1];
 			if (ProtocolTextBox.Lines.Length > 2)
-				teller3 = ProtocolTextBox.Lines[2];
+				line3 = ProtocolTextBox.Lines[2];
 			if (ProtocolTextBox.Lines.Length > 3)
-				teller4 = ProtocolTextBox.Lines[3];
+				line4 = ProtocolTextBox.Lines[3];
 			if (ProtocolTextBox.Lines.Length > 4)
-				teller5 = ProtocolTextBox.Lines[4];
+				line5 = ProtocolTextBox.Lines[4];
 			if (ProtocolTextBox.Lines.Length > 5)
-				teller6 = ProtocolTextBox.Lines[5];
+				line6 = ProtocolTextBox.Lines[5];
 
 			// Each TAAL value from 1 to 5 has its own set of six stored lines. Any other value
 			// stores no conclusion.
 			switch (AForm1.TAAL)
 			{
 				case 1:
-					AForm1.SG9 = teller1;
-					AForm1.SG10 = teller2;
-					AForm1.SG11 = teller3;
-					AForm1.SG12 = teller4;
-					AForm1.SG13 = teller5;
-					AForm1.SG14 = teller6;
+					AForm1.SG9 = line1;
+					AForm1.SG10 = line2;
+					AForm1.SG11 = line3;
+					AForm1.SG12 = line4;
+					AForm1.SG13 = line5;
+					AForm1.SG14 = line6;
 					break;
 				case 2:
-					AForm1.DG9 = teller1;
-					AForm1.DG10 = teller2;
-					AForm1.DG11 = teller3;
-					AForm1.DG12 = teller4;
-					AForm1.DG13 = teller5;
-					AForm1.DG14 = teller6;
+					AForm1.DG9 = line1;
+					AForm1.DG10 = line2;
+					AForm1.DG11 = line3;
+					AForm1.DG12 = line4;
+					AForm1.DG13 = line5;
+					AForm1.DG14 = line6;
 					break;
 				case 3:
-					AForm1.EG9 = teller1;
-					AForm1.EG10 = teller2;
-					AForm1.EG11 = teller3;
-					AForm1.EG12 = teller4;
-					AForm1.EG13 = teller5;
-					AForm1.EG14 = teller6;
+					AForm1.EG9 = line1;
+					AForm1.EG10 = line2;
+					AForm1.EG11 = line3;
+					AForm1.EG12 = line4;
+					AForm1.EG13 = line5;
+					AForm1.EG14 = line6;
 					break;
 				case 4:
-					AForm1.FG9 = teller1;
-					AForm1.FG10 = teller2;
-					AForm1.FG11 = teller3;
-					AForm1.FG12 = teller4;
-					AForm1.FG13 = teller5;
-					AForm1.FG14 = teller6;
+					AForm1.FG9 = line1;
+					AForm1.FG10 = line2;
+					AForm1.FG11 = line3;
+					AForm1.FG12 = line4;
+					AForm1.FG13 = line5;
+					AForm1.FG14 = line6;
 					break;
 				case 5:
-					AForm1.ESG9 = teller1;
-					AForm1.ESG10 = teller2;
-					AForm1.ESG11 = teller3;
-					AForm1.ESG12 = teller4;
-					AForm1.ESG13 = teller5;
-					AForm1.ESG14 = teller6;
+					AForm1.ESG9 = line1;
+					AForm1.ESG10 = line2;
+					AForm1.ESG11 = line3;
+					AForm1.ESG12 = line4;
+					AForm1.ESG13 = line5;
+					AForm1.ESG14 = line6;
 					break;
 			}
 
@@ -781,8 +781,8 @@ namespace Aud
 			this.listView1.Items[6].SubItems[1].Text = (AForm1.TrialsPerToneRe / 10f).ToString("0.##");
 			this.listView1.Items[6].SubItems[2].Text = (AForm1.TrialsPerToneLi / 10f).ToString("0.##");
 
-			int teller = (AForm1.TrialsPerToneRe + AForm1.TrialsPerToneLi) / 2;
-			this.listView1.Items[6].SubItems[3].Text = (teller / 10f).ToString("0.##");
+			int trialsPerToneTot = (AForm1.TrialsPerToneRe + AForm1.TrialsPerToneLi) / 2;
+			this.listView1.Items[6].SubItems[3].Text = (trialsPerToneTot / 10f).ToString("0.##");
 
 
 			this.listView1.Items[7].UseItemStyleForSubItems = false;
@@ -790,8 +790,8 @@ namespace Aud
 			this.listView1.Items[7].SubItems[1].Text = (AForm1.MeanReactionTimeRe / 1000f).ToString("0.##");
 			this.listView1.Items[7].SubItems[2].Text = (AForm1.MeanReactionTimeLi / 1000f).ToString("0.##");
 
-			int teller1 = (AForm1.MeanReactionTimeRe + AForm1.MeanReactionTimeLi) / 2;
-			this.listView1.Items[7].SubItems[3].Text = (teller1 / 1000f).ToString("0.##");
+			int meanReactionTimeTot = (AForm1.MeanReactionTimeRe + AForm1.MeanReactionTimeLi) / 2;
+			this.listView1.Items[7].SubItems[3].Text = (meanReactionTimeTot / 1000f).ToString("0.##");
 
 			// AForm1.Teller is forced to at least 1 here.
 			if (AForm1.Teller == 0)
