@@ -903,7 +903,6 @@ namespace Aud {
             DeleteObject(hPen1);
             hPen1 = CreatePen(PenStyles.PS_SOLID, AForm1.ImgEllipseThickness, Black);
             SelectObject(hdc, hPen1);
-            Bx = PrevB;
             for (Bx = PrevB; Bx < 14; Bx++) {
                 if (AForm1.RL[Bx] > 0 && AForm1.RL[Bx] < 1255) {
                     // The bounding box spans ±ImgEllipse around the point, so the circle's
@@ -924,8 +923,6 @@ namespace Aud {
             DeleteObject(hPen1);
             hPen1 = CreatePen(PenStyles.PS_SOLID, AForm1.ImgSignalThickness, AFuncties.intkleur(255));
             SelectObject(hdc, hPen1);
-            if (Bx == 0) Bx = 1;
-            PrevB = Bx;
             PrevBx = Bx;
 
             for (Bx = PrevB; Bx < 14; Bx++) {
@@ -941,7 +938,6 @@ namespace Aud {
             DeleteObject(hPen1);
             hPen1 = CreatePen(PenStyles.PS_SOLID, AForm1.ImgEllipseThickness, Black);
             SelectObject(hdc, hPen1);
-            Bx = PrevB;
             // Left-ear points get an X made of two diagonals, each ImgEllipse pixels from the
             // centre along each axis. Right-ear points get circles.
             for (Bx = PrevB; Bx < 14; Bx++) {

@@ -598,9 +598,7 @@ namespace Aud {
 			// Scans indexes 0 to 12 for the first entry in range. The later loops read up to index
 			// 13, so RL and LL need at least 14 entries.
 			for(x=0;x<13;x++) {
-				if ((AForm1.RL[x]>0)&(AForm1.RL[x]<1255)) {
-					if ((AForm1.RL[x]>0)&(AForm1.RL[x]<1255)) break;
-				}
+				if ((AForm1.RL[x]>0)&(AForm1.RL[x]<1255)) break;
 			}
 			y=62;
 			// first is the first valid index, or 13 when none is valid. Index 0 is never drawn: if

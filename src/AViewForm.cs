@@ -626,10 +626,6 @@ namespace Aud
 		/// </summary>
 		private void SaveView(object sender, System.EventArgs e)
 		{
-			AForm1.PatientBirthDay = this.textBoxBirthDay.Text;
-			AForm1.PatientBirthMonth = this.textBoxBirthMonth.Text;
-			AForm1.PatientBirthYear = this.textBoxBirthYear.Text;
-
 			if (SexBox.Text == "")
 				SexBox.Text = "M";
 
