@@ -87,6 +87,18 @@ namespace Aud
 			
 		}
 		
+		/// <summary>
+		/// A recording time in milliseconds as shown and printed: 754000 gives "12 min 34 sec",
+		/// 3723000 "1 h 2 min 3 sec"; the hours only when there are any.
+		/// </summary>
+		public static string TimeText(int Milliseconds)
+		{
+			int Uren = Milliseconds / 3600000;
+			int Minuten = (Milliseconds - Uren * 3600000) / 60000;
+			int Seconden = (Milliseconds - (Uren * 3600000 + Minuten * 60000)) / 1000;
+			return (Uren > 0 ? Uren + " h " : "") + Minuten + " min " + Seconden + " sec";
+		}
+		
 		 public static int XmlLaden()
 		{
 			return 0;

@@ -776,18 +776,10 @@ namespace Aud {
             TextOut(hdc, xImg * 13 / 40, Bovenrand * 4, AForm1.PatientFirstName.Trim(), AForm1.PatientFirstName.Trim().Length);
             TextOut(hdc, xImg * 13 / 40, Bovenrand * 5, AForm1.PatientBirthDate.Trim(), AForm1.PatientBirthDate.Trim().Length);
             TextOut(hdc, xImg * 13 / 40, Bovenrand * 6, AForm1.PatientDossier, AForm1.PatientDossier.Length);
-            int Hr, Mr, Sr;
-            Hr = 0;
-            Mr = 0;
-            Sr = 0;
-            // TotalTime is in milliseconds. Example: 754000 ms gives Hr 0, Mr 12, Sr 34, printed
-            // as "12 min 34 sec". Whole hours are taken off first and printed only when there are any.
+            // TotalTime is in milliseconds, printed as "12 min 34 sec".
             if (AForm1.TotalTime > 0) {
                 TextOut(hdc, x1, Bovenrand * 8, AForm1.StrRecordingTime, AForm1.StrRecordingTime.Length);
-                Hr = AForm1.TotalTime / 3600000;
-                Mr = (AForm1.TotalTime - Hr * 60 * 60 * 1000) / 60000;
-                Sr = (AForm1.TotalTime - (Hr * 60 * 60 * 1000 + Mr * 60 * 1000)) / 1000;
-                string StrTime = (Hr > 0 ? Hr.ToString() + " h " : "") + Mr.ToString() + " min " + Sr.ToString() + " sec";
+                string StrTime = AFuncties.TimeText(AForm1.TotalTime);
                 TextOut(hdc, xImg * 13 / 40, Bovenrand * 8, StrTime, StrTime.Length);
             }
             string Text9;

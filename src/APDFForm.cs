@@ -330,17 +330,10 @@ namespace Aud {
 			pf.DrawString(20,dY*8/48,S1,fo14,36);
 
 
-			int iUur,iMin,iSec;
-			iUur=0;iMin=0;iSec=0;
 			if (AForm1.TotalTime>0) {
 				pf.DrawString(20,dY*9/48,AForm1.StrRecordingTime,fo14,36);
-				// TotalTime is in milliseconds. For example, 754000 gives 0 hours, 12 min and 34
-				// sec; the hours are printed only when there are any.
-				iUur=AForm1.TotalTime/3600000;
-				iMin=(AForm1.TotalTime-iUur*60*60*1000)/60000;
-				iSec=(AForm1.TotalTime-(iUur*60*60*1000+(iMin*60*1000)))/1000;
-				
-				string S=(iUur>0?iUur.ToString()+" h ":"")+iMin.ToString()+" min "+iSec.ToString()+" sec";
+				// TotalTime is in milliseconds, printed as "12 min 34 sec".
+				string S=AFuncties.TimeText(AForm1.TotalTime);
 				pf.DrawString(dX/3,dY*9/48,S,fo14,36);			
 			}
 

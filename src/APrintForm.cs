@@ -121,17 +121,12 @@ namespace Aud
                 String drawString = AForm1.StrRecordingDate + ": " + AForm1.RecordDate;
                 g.DrawString(drawString, arial, Brushes.Black, xMarge, pageY * 8 / 52);
 
-                int hour = 0, min=0, sec=0;
-                // TotalTime is split as milliseconds: 125 000 gives hour 0, min 2 and sec 5; the
-                // hours are printed only when there are any. When it is zero or less, this row is
-                // left out and PrintTable prints the short summary instead.
+                // TotalTime is in milliseconds: 125 000 prints as "2 min 5 sec". When it is zero
+                // or less, this row is left out and PrintTable prints the short summary instead.
                 if (AForm1.TotalTime > 0)
                     {
                      g.DrawString(AForm1.StrRecordingTime, arial, Brushes.Black, xMarge, pageY * 9 / 52);
-                     hour = AForm1.TotalTime / (1000 * 60 * 60);
-                     min = (AForm1.TotalTime - hour * 60 * 60 * 1000) / (1000 * 60);
-                     sec = (AForm1.TotalTime - (hour * 60 * 60 * 1000+min*60*1000)) / (1000);
-                     drawString = (hour > 0 ? hour + " h " : "") + min + " min " + sec + " sec";
+                     drawString = AFuncties.TimeText(AForm1.TotalTime);
                      g.DrawString(drawString, arial, Brushes.Black, pageX / 3, pageY * 9 / 52);
                     }
 

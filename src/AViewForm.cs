@@ -1247,9 +1247,9 @@ namespace Aud
 			}
 			AForm1.IconColor = System.Math.Abs(AForm1.IconColor);
 
-			// The colour is rebuilt from R, G and B with full alpha, because Color.FromArgb on the
-			// stored 24-bit value gives alpha 0.
-			Color color1 = Color.FromArgb(Color.FromArgb(AForm1.IconColor).R, Color.FromArgb(AForm1.IconColor).G, Color.FromArgb(AForm1.IconColor).B);
+			// kleur gives the colour full alpha; Color.FromArgb on the stored 24-bit value gives
+			// alpha 0.
+			Color color1 = AFuncties.kleur(AForm1.IconColor);
 			this.SettingsButton.BackColor = color1;
 			this.PreviousButton.BackColor = color1;
 			this.PrintButton.BackColor = color1;
@@ -1472,12 +1472,8 @@ namespace Aud
 			// Previous is reset only on the first paint, so the overlay toggle survives later
 			// repaints.
 			Previous = 0;
-			// TotalTime is in milliseconds. Example: 3723000 gives 1 hour, 2 minutes and 3
-			// seconds; the hours are shown only when there are any.
-			int uren = AForm1.TotalTime / 3600000;
-			int minuten = (AForm1.TotalTime - uren * 60 * 60000) / 60000;
-			int seconds = (AForm1.TotalTime - (minuten * 60000 + uren * 60 * 60000)) / 1000;
-			TimeLabel.Text = AForm1.StrRecordingTime + " " + (uren > 0 ? uren + " h " : "") + minuten + " min " + seconds + " sec";
+			// TotalTime is in milliseconds: 3723000 shows as "1 h 2 min 3 sec".
+			TimeLabel.Text = AForm1.StrRecordingTime + " " + AFuncties.TimeText(AForm1.TotalTime);
 
 			AForm1.ViewDone = true;
 		}
