@@ -1390,6 +1390,7 @@ namespace Aud
 			textBoxBirthMonth.Text = AForm1.PatientBirthMonth;
 			textBoxBirthYear.Text = AForm1.PatientBirthYear;
 			IdBox.Text = AForm1.PatientDossier;
+			SexBox.Text = AForm1.PatientSex;
 			textBox3.Text = AForm1.GlobalAttribuutString;
 			// Only the conclusion set of the current TAAL (1 to 5) is loaded. Empty stored lines
 			// are skipped, so blank lines between text collapse.

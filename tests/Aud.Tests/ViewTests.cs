@@ -82,6 +82,7 @@ namespace Aud.Tests
 
 			Assert.True(view.IsDisposed);
 			Assert.Contains("PatientName=Janssens", File.ReadAllLines(AForm1.AudFileName));
+			Assert.Contains("PatientSex=F", File.ReadAllLines(AForm1.AudFileName));
 			string protocol = File.ReadAllText(Path.Combine(Helpers.Dir, "protocol.txt"));
 			Assert.Contains("Janssens Anna", protocol);
 			Assert.Contains("1000 Hertz  20", protocol);
