@@ -104,16 +104,7 @@ namespace Aud.Tests
 			TextBox name = Helpers.Find<TextBox>(pdf, "textBox1");
 			name.Text = Path.Combine("nosuch", "demo.pdf");
 			string message = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-			timer.Tick += (sender, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is AViewForm) && !(f is APDFForm));
-				if (box == null)
-					return;
-				message = box.Text;
-				box.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-			};
-			timer.Start();
+			System.Windows.Forms.Timer timer = Helpers.AnswerBoxes(() => "OK", title => message = title);
 			try
 			{
 				Helpers.Find<Button>(pdf, "StartButton").PerformClick();

@@ -88,6 +88,25 @@ namespace Aud.Tests
 			return Application.OpenForms.OfType<T>().Last();
 		}
 
+		/// <summary>
+		/// Starts a timer that answers each message box (any open form that is not one of Aud's)
+		/// with the button answer() names at that moment, and hands the box's title to seen.
+		/// </summary>
+		public static System.Windows.Forms.Timer AnswerBoxes(Func<string> answer, Action<string> seen = null)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Namespace != "Aud");
+				if (box == null)
+					return;
+				seen?.Invoke(box.Text);
+				box.Controls.OfType<Button>().Single(b => b.Text == answer()).PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
 		public static string Run(string program, string arguments, out int exitCode)
 		{
 			Process p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });

@@ -98,14 +98,7 @@ namespace Aud.Tests
 			Helpers.Find<TextBox>(view, "NameBox").Text = "Janssens";
 			// Under Mono the confirmation is a form of its own; answer it as the timer is told.
 			string answer = "No";
-			Timer timer = new Timer { Interval = 300 };
-			timer.Tick += (sender, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is AViewForm));
-				if (box != null)
-					box.Controls.OfType<Button>().Single(b => b.Text == answer).PerformClick();
-			};
-			timer.Start();
+			Timer timer = Helpers.AnswerBoxes(() => answer);
 			Button cancel = Helpers.Find<Button>(view, "CancelButton");
 			cancel.PerformClick();
 			Assert.False(view.IsDisposed);
